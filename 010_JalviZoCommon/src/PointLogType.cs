@@ -1,0 +1,34 @@
+using System;
+
+namespace JalviZo.Common
+{
+    /// <summary>
+    /// 积分类型 (PointLog.Type)
+    /// </summary>
+    /// <remarks>
+    /// Stored in the database, but no code reads it back or compares it with a number.
+    /// </remarks>
+    public enum PointLogType
+    {
+        /// <summary>
+        /// 会员消费获得积分
+        /// </summary>
+        Order = 0,
+        /// <summary>
+        /// 会员退货减少积分
+        /// </summary>
+        Return = 1,
+        /// <summary>
+        /// 推荐会员消费获得积分 (挂单结算)
+        /// </summary>
+        OrderRefer = 2,
+        /// <summary>
+        /// 推荐会员消费获得积分 (快速消费)
+        /// </summary>
+        Recommend = 3,
+        /// <summary>
+        /// 推荐会员消费获得积分 (计时消费)
+        /// </summary>
+        RefererOrderGive = 4
+    }
+}
