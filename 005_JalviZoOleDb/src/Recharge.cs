@@ -34,7 +34,7 @@ namespace JalviZo.OleDb
             string sql = @"insert into RechargeLog(Code,MemID,CardID,MemName,Type,[Money],MoneyInfo,CountInfo,MasterID,MasterName,Remark,CreateTime,PayType,isDelete)
                          values('{0}',{1},'{2}','{3}',{4},{5},'{6}','{7}',{8},'{9}','{10}','{11}',{12},0)";
             sql = string.Format(sql, SafeText(model.Code), model.MemID, SafeText(model.CardID), SafeText(model.MemName), (int)model.Type, model.Money, SafeText(model.MoneyInfo),
-                SafeText(model.CountInfo), model.MasterID, SafeText(model.MasterName), SafeText(model.Remark), model.CreateTime, model.PayType);
+                SafeText(model.CountInfo), model.MasterID, SafeText(model.MasterName), SafeText(model.Remark), model.CreateTime, (int)model.PayType);
 
             return sql;
         }

@@ -1,7 +1,7 @@
 using System;
 using JalviZo.Common;
 
-namespace JalviZo.Model.Client
+namespace JalviZo.Model
 {
     /// <summary>
     /// 短信实体

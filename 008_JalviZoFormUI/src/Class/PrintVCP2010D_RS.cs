@@ -4,7 +4,7 @@ using System.Text;
 using JalviZo.Settlement;
 using JalviZo.Settlement.Interface;
 using JalviZo.Model;
-using JalviZo.Bll;
+using JalviZo.BLL;
 using System.Windows.Forms;
 
 namespace JalviZo.FormUI.Class

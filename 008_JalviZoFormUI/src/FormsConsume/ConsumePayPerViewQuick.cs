@@ -10,7 +10,7 @@ using JalviZo.Common;
 using JalviZo.FormUI.Class;
 using JalviZo.FormUI.FormsProduct;
 using JalviZo.FormUI.FormsSMS;
-using JalviZo.Common.HotKey;
+using static JalviZo.Common.HotKey;
 
 namespace JalviZo.FormUI.FormsConsume
 {

@@ -552,7 +552,7 @@ namespace JalviZo.FormUI.FormsConsume
             order.MasterID = INTConfig.CurrentMaster.ID;
             order.MasterName = INTConfig.CurrentMaster.Name;
             order.OrderType = OrderType.Return;
-            order.State = OrderState.Paid;
+            order.State = OrderState.Consume;
             order.PayInfo = payinfo;
             // This links the return to the order it came from.
             order.FOrderCode = orderOld.OrderCode;

@@ -114,7 +114,7 @@ namespace JalviZo.FormUI.FormsConsume
             else if (memInfo.State != CardState.Normal)
             {
                 // Any state other than Normal that is not Freeze is reported as lost (挂失).
-                string Strshow = memInfo.State == CardState.Freeze ? "锁定" : "挂失";
+                string Strshow = memInfo.State == CardState.Lock ? "锁定" : "挂失";
                 System.Windows.Forms.MessageBox.Show("当前会员状态为:" + Strshow + ",此状态会员将无法任何操作!", "提示", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
                 return;
             }

@@ -215,7 +215,7 @@ namespace JalviZo.FormUI.FormsMember
             }
             if (memInfo.State != CardState.Normal)
             {
-                string msg = memInfo.State == CardState.Locked ? "锁定" : "挂失";
+                string msg = memInfo.State == CardState.Lock ? "锁定" : "挂失";
                 MessageBox.Show("当前会员状态为:" + msg + ",此状态会员将无法任何操作!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
@@ -257,7 +257,7 @@ namespace JalviZo.FormUI.FormsMember
             decimal giveMoney = decimal.Parse(labelGiveMoney.Text.Replace(StringConstant.moneyFormat1, ""));
             // The gift amount is appended to the payment info after a '|'.
             payinfo += "|" + giveMoney;
-            ModelRechargeLog recInfo = new ModelRechargeLog(recCode, memInfo.ID, memInfo.CardID, memInfo.Name, RechargeType.RechargeInCash, paytype, 
+            ModelRechargeLog recInfo = new ModelRechargeLog(recCode, memInfo.ID, memInfo.CardID, memInfo.Name, RechargeType.Money, paytype, 
                 money1, giveMoney, payinfo, "", INTConfig.CurrentMaster.ID, INTConfig.CurrentMaster.Name, textBox_Remark1.Text);
             foreach (var item in actList)
             {

@@ -201,9 +201,9 @@ namespace JalviZo.FormUI.FormsMember
                 ModelMemCard modMem = new MemCard().GetMemCardInfo(str);
 
                 //只有正常会籍才能插入
-                if (modMem.State != CardState.正常)
+                if (modMem.State != CardState.Normal)
                 {
-                    string state = modMem.State == CardState.锁定 ? "锁定" : "挂失";
+                    string state = modMem.State == CardState.Lock ? "锁定" : "挂失";
                     MessageBox.Show("当前会员状态为:" + state + ",此状态会员将无法任何操作!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     i++;
 
