@@ -193,6 +193,14 @@ namespace JalviZo.Model
             set { _fOrderCode = value; }
             get { return _fOrderCode; }
         }
+        /// <summary>
+        /// 数据库列名 (OrderLog.ActIDs), 与 FOrderCode 同一值
+        /// </summary>
+        public string ActIDs
+        {
+            set { _fOrderCode = value; }
+            get { return _fOrderCode; }
+        }
 
         /// <summary>
         /// Each list setter replaces the list itself. Setting null leaves the property null instead

@@ -100,8 +100,8 @@ namespace JalviZo.BLL
                     }
                     if (dt.Rows[i]["MarchTime"].ToString() != "")
                     {
-                        // The nullable date fields stay null when the column is empty.
-                        item.MarchTime = new DateTime?(DateTime.Parse(dt.Rows[i]["MarchTime"].ToString()));
+                        // The date fields keep their default value when the column is empty.
+                        item.MarchTime = DateTime.Parse(dt.Rows[i]["MarchTime"].ToString());
                     }
                     if (dt.Rows[i]["State"].ToString() != "")
                     {
@@ -109,7 +109,7 @@ namespace JalviZo.BLL
                     }
                     if (dt.Rows[i]["OutTime"].ToString() != "")
                     {
-                        item.OutTime = new DateTime?(DateTime.Parse(dt.Rows[i]["OutTime"].ToString()));
+                        item.OutTime = DateTime.Parse(dt.Rows[i]["OutTime"].ToString());
                     }
                     if (dt.Rows[i]["StartID"].ToString() != "")
                     {
@@ -124,7 +124,7 @@ namespace JalviZo.BLL
                     item.Remark = dt.Rows[i]["Remark"].ToString();
                     if (dt.Rows[i]["CreateTime"].ToString() != "")
                     {
-                        item.CreateTime = new DateTime?(DateTime.Parse(dt.Rows[i]["CreateTime"].ToString()));
+                        item.CreateTime = DateTime.Parse(dt.Rows[i]["CreateTime"].ToString());
                     }
                     list.Add(item);
                 }

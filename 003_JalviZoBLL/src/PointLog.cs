@@ -81,9 +81,8 @@ namespace JalviZo.BLL
                     item.MemName = dt.Rows[i]["MemName"].ToString();
                     if (dt.Rows[i]["Point"].ToString() != "")
                     {
-                        // Point stays null when the column is empty, so "no value" can be told
-                        // apart from zero.
-                        item.Point = new decimal?(decimal.Parse(dt.Rows[i]["Point"].ToString()));
+                        // Point keeps its default of zero when the column is empty.
+                        item.Point = decimal.Parse(dt.Rows[i]["Point"].ToString());
                     }
                     item.Info = dt.Rows[i]["Info"].ToString();
                     if (dt.Rows[i]["CreateTime"].ToString() != "")
