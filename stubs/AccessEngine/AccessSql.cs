@@ -2,6 +2,7 @@
 // Rewrites the Access SQL that the program sends into SQLite SQL. Each rule is here because a
 // statement of the program needs it:
 //   @name and ?      OLE DB parameters, bound by position whatever their name  -> @p0, @p1 ...
+//                    (as in Jet, a name used twice is one parameter; each ? is a new one)
 //   #2024/5/1 13:00# Access date literals                                       -> '2024-05-01 13:00:00'
 //   SELECT TOP n     (Report, MemSignIn, Advertisement, Goods, the pager)       -> ... LIMIT n
 //   Left( / Right(   (ActivityRule; LEFT/RIGHT are join words in SQLite)       -> AccessLeft( / AccessRight(
@@ -23,6 +24,7 @@ namespace System.Data.OleDb
             Dictionary<int, string> limits = new Dictionary<int, string>();
             int depth = 0;
             parameterCount = 0;
+            Dictionary<string, int> names = new Dictionary<string, int>(StringComparer.OrdinalIgnoreCase);
             int i = 0;
             while (i < sql.Length)
             {
@@ -43,13 +45,19 @@ namespace System.Data.OleDb
                 }
                 else if (c == '?' || c == '@')
                 {
-                    i++;
+                    int start = i++;
+                    int index;
                     if (c == '@')
                     {
                         while (i < sql.Length && IsWordChar(sql[i]))
                             i++;
+                        string name = sql.Substring(start, i - start);
+                        if (!names.TryGetValue(name, out index))
+                            names[name] = index = parameterCount++;
                     }
-                    sb.Append("@p").Append(parameterCount++);
+                    else
+                        index = parameterCount++;
+                    sb.Append("@p").Append(index);
                 }
                 else if (c == '(')
                 {
