@@ -127,10 +127,9 @@ namespace JalviZo.BLL
                 string returnNumber = "0";
                 try
                 {
-                    // GoodsCode is put in without quotes, so the filter works only for codes that
-                    // DataTable.Select can read as a value. Any error or missing row is swallowed
+                    // GoodsCode is quoted as a text value. Any error or missing row is swallowed
                     // and leaves the quantity at "0".
-                    returnNumber = returnDetailLst.Tables[0].Select("CountID = " + detail.CountID + " and GoodsCode = " + detail.GoodsCode)[0]["ReturnNumber"].ToString();
+                    returnNumber = returnDetailLst.Tables[0].Select("CountID = " + detail.CountID + " and GoodsCode = '" + detail.GoodsCode.Replace("'", "''") + "'")[0]["ReturnNumber"].ToString();
                 }
                 catch
                 {
