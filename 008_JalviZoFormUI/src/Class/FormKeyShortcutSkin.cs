@@ -216,8 +216,8 @@ namespace JalviZo.FormUI.Class
             // 锁定屏幕的热键
             AddHotKey(this.Handle, 1, HotKey.KeyModifiers.Ctrl, Keys.F12);
 
-            if (this.GetType().ToString() != "BelveDor.FormUI.Main" &&
-                this.GetType().ToString() != "BelveDor.FormUI.Logon")
+            if (this.GetType().ToString() != "JalviZo.FormUI.Main" &&
+                this.GetType().ToString() != "JalviZo.FormUI.Logon")
             {
                 // 退出的热键
                 AddHotKey(this.Handle, 2, 0, Keys.Escape);

@@ -224,7 +224,7 @@ namespace JalviZo.FormUI.FormsConsume
 			if (PrintCardConfig.Enable)
 			{
 				IPrintCardOpera opera = PrintCardBuilderFactory.BuildPrintOpera();
-				new System.Threading.Thread(delegate
+				new System.Threading.Thread(delegate ()
 				{
 					ModelOrderLog mddorder = this.order;
 					try

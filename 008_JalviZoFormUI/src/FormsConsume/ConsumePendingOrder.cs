@@ -72,8 +72,8 @@ namespace JalviZo.FormUI.FormsConsume
         {
             BLL.OrderLog order = new BLL.OrderLog();
 
-            // resCount is filled through the out parameter, so BindPage must run after this call.
-            DataTable orderSource = order.GetList(pageSize, currentPage, condition, out resCount).Tables[0];
+            // resCount is filled through the ref parameter, so BindPage must run after this call.
+            DataTable orderSource = order.GetList(pageSize, currentPage, condition, ref resCount).Tables[0];
             dataGridView_OrderList.Rows.Clear();
             dataGridView_DetailList.DataSource = null;
             foreach (DataRow dr in orderSource.Rows)
@@ -630,10 +630,10 @@ namespace JalviZo.FormUI.FormsConsume
 
             int rowCount = dgvExport.RowCount;
             int colCount = dgvExport.ColumnCount;
-            var cellStyle = NPOI_1_2_5.GetCellStyle(book, HSSFColor.GREEN.index, 12, 1);
-            var cellStyle1 = NPOI_1_2_5.GetCellStyle(book, HSSFColor.WHITE.index, 12, 255);
-            var cellStyleChild = NPOI_1_2_5.GetCellStyle(book, HSSFColor.GREY_25_PERCENT.index, 12, 255);
-            var cellStyleChild1 = NPOI_1_2_5.GetCellStyle(book, HSSFColor.GREY_50_PERCENT.index, 12, 255);
+            var cellStyle = NPOI_1_2_5.GetCellStyle(book, HSSFColor.Green.Index, 12, 1);
+            var cellStyle1 = NPOI_1_2_5.GetCellStyle(book, HSSFColor.White.Index, 12, 255);
+            var cellStyleChild = NPOI_1_2_5.GetCellStyle(book, HSSFColor.Grey25Percent.Index, 12, 255);
+            var cellStyleChild1 = NPOI_1_2_5.GetCellStyle(book, HSSFColor.Grey50Percent.Index, 12, 255);
             // i indexes grid rows and rowCountExport indexes sheet rows. The two drift apart once
             // detail rows are inserted.
             int rowCountExport = 0, i = 0;

@@ -12,6 +12,7 @@ using JalviZo.BLL;
 using JalviZo.Model;
 using JalviZo.Model.Client;
 using INT.BelroBex;
+using ModelOrderLog = JalviZo.Model.ModelOrderLog;
 
 namespace JalviZo.FormUI.FormsConsume
 {

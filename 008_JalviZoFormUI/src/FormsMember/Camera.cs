@@ -316,7 +316,7 @@ namespace JalviZo.FormUI.FormsMember
                 Directory.CreateDirectory(Application.StartupPath + "" + userName);
             }
             //相片保存路径
-            pictureBox_Show.Image.Save(Application.StartupPath + "" + userName + filename, ImageFormat.Jpeg);
+            using (FileStream fs = File.Create(Application.StartupPath + "" + userName + filename)) pictureBox_Show.Image.Save(fs, ImageFormat.Jpeg);
             if (this.dk != null)
             {
                 this.dk(practice);

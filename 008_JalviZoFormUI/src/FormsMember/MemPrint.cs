@@ -437,7 +437,7 @@ namespace JalviZo.FormUI.FormsMember
             }
             int address = 0;
             int width = 0;
-            Report main = new Report();
+            FastReport.Report main = new FastReport.Report();
             DataSet myDs = new DataSet();
             DataTable myDt = new DataTable();
             for (int rIndex = 0; rIndex < dataGridView_List.Columns.Count; rIndex++)

@@ -187,7 +187,9 @@ namespace JalviZo.FormUI.FormsProduct
             if (DataGridViewCheckNumber.SelectedRows.Count > 0)
             {
                 // Moves to the selected row's ChangeNumber cell and opens it, so typing goes
-                // straight into the new level.
+                // straight into the new level. Setting it raises SelectionChanged again, so only
+                // when it moves.
+                if (DataGridViewCheckNumber.CurrentCell != DataGridViewCheckNumber["ChangeNumber", DataGridViewCheckNumber.SelectedRows[0].Cells[0].RowIndex])
                 DataGridViewCheckNumber.CurrentCell = DataGridViewCheckNumber["ChangeNumber", DataGridViewCheckNumber.SelectedRows[0].Cells[0].RowIndex];
                 DataGridViewCheckNumber.BeginEdit(true);//开始编辑
             } 

@@ -17,6 +17,8 @@ namespace JalviZo.FormUI.FormsSetup
         public PromptSet()
         {
             InitializeComponent();
+            dataGridView_List.CellMouseClick += dataGridView_List_CellMouseClick;
+            dataGridView_List.CellDoubleClick += dataGridView_List_CellDoubleClick;
             // Columns come only from the designer, so index 3 is Column_Rule.
             dataGridView_List.AutoGenerateColumns = false;
 

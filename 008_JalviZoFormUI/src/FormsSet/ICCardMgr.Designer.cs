@@ -1,0 +1,109 @@
+namespace JalviZo.FormUI.FormsSet
+{
+    partial class ICCardMgr
+    {
+        /// <summary>
+        /// 必需的设计器变量。
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// 清理所有正在使用的资源。
+        /// </summary>
+        /// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows 窗体设计器生成的代码
+
+        /// <summary>
+        /// 设计器支持所需的方法 - 不要
+        /// 使用代码编辑器修改此方法的内容。
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.label1 = new System.Windows.Forms.Label();
+            this.textBox_CardID = new System.Windows.Forms.TextBox();
+            this.button_OK = new JalviZo.Skin.Control.INTButton();
+            this.button_Close = new JalviZo.Skin.Control.INTButton();
+            this.SuspendLayout();
+            // 
+            // label1
+            // 
+            this.label1.AutoSize = true;
+            this.label1.BackColor = System.Drawing.Color.Transparent;
+            this.label1.Location = new System.Drawing.Point(30, 30);
+            this.label1.Name = "label1";
+            this.label1.Size = new System.Drawing.Size(44, 17);
+            this.label1.TabIndex = 0;
+            this.label1.Text = "卡号:";
+            // 
+            // textBox_CardID
+            // 
+            this.textBox_CardID.Location = new System.Drawing.Point(80, 27);
+            this.textBox_CardID.MaxLength = 50;
+            this.textBox_CardID.Name = "textBox_CardID";
+            this.textBox_CardID.Size = new System.Drawing.Size(170, 23);
+            this.textBox_CardID.TabIndex = 1;
+            // 
+            // button_OK
+            // 
+            this.button_OK.BackColor = System.Drawing.Color.Transparent;
+            this.button_OK.BaseColor = System.Drawing.Color.FromArgb(((int)(((byte)(8)))), ((int)(((byte)(158)))), ((int)(((byte)(235)))));
+            this.button_OK.Location = new System.Drawing.Point(80, 70);
+            this.button_OK.Name = "button_OK";
+            this.button_OK.Size = new System.Drawing.Size(80, 30);
+            this.button_OK.TabIndex = 2;
+            this.button_OK.Text = "确定";
+            this.button_OK.UseVisualStyleBackColor = false;
+            this.button_OK.Click += new System.EventHandler(this.button_OK_Click);
+            // 
+            // button_Close
+            // 
+            this.button_Close.BackColor = System.Drawing.Color.Transparent;
+            this.button_Close.BaseColor = System.Drawing.Color.FromArgb(((int)(((byte)(8)))), ((int)(((byte)(158)))), ((int)(((byte)(235)))));
+            this.button_Close.Location = new System.Drawing.Point(170, 70);
+            this.button_Close.Name = "button_Close";
+            this.button_Close.Size = new System.Drawing.Size(80, 30);
+            this.button_Close.TabIndex = 3;
+            this.button_Close.Text = "取消";
+            this.button_Close.UseVisualStyleBackColor = false;
+            this.button_Close.Click += new System.EventHandler(this.button_Close_Click);
+            // 
+            // ICCardMgr
+            // 
+            this.AcceptButton = this.button_OK;
+            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 17F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.CancelButton = this.button_Close;
+            this.ClientSize = new System.Drawing.Size(290, 120);
+            this.Controls.Add(this.label1);
+            this.Controls.Add(this.textBox_CardID);
+            this.Controls.Add(this.button_OK);
+            this.Controls.Add(this.button_Close);
+            this.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.Name = "ICCardMgr";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Text = "IC卡读卡";
+            this.ResumeLayout(false);
+            this.PerformLayout();
+
+        }
+
+        #endregion
+
+        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.TextBox textBox_CardID;
+        private JalviZo.Skin.Control.INTButton button_OK;
+        private JalviZo.Skin.Control.INTButton button_Close;
+    }
+}

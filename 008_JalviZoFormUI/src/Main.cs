@@ -1,0 +1,214 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using JalviZo.FormUI.Class;
+using JalviZo.FormUI.FormsConsume;
+using JalviZo.FormUI.FormsMember;
+using JalviZo.FormUI.FormsOther;
+using JalviZo.FormUI.FormsProduct;
+using JalviZo.FormUI.FormsSetup;
+using JalviZo.FormUI.Report;
+using JalviZo.Model;
+using JalviZo.Skin.Control;
+
+namespace JalviZo.FormUI
+{
+    /// <summary>
+    /// 主窗口
+    /// </summary>
+    public partial class Main : FormKeyShortcutSkin
+    {
+        /// <summary>
+        /// 刷卡选择的会员, 交给需要会员的窗口
+        /// </summary>
+        private ModelMemCard memInfo;
+
+        public Main()
+        {
+            InitializeComponent();
+        }
+
+        private void Main_Load(object sender, EventArgs e)
+        {
+            toolStripStatusLabel_Master.Text = "操作员: " + INTConfig.CurrentMaster.Name;
+            BindShortcutFunction();
+        }
+
+        #region 会员选择事件
+        private void intSearchMember_EventMemberSelected(ModelMemCard selectedMemInfo)
+        {
+            memInfo = selectedMemInfo;
+            label_MemInfo.Text = memInfo == null ? "" : memInfo.Name + " (" + memInfo.CardID + ")";
+        }
+
+        /// <summary>
+        /// 检查是否已选择会员
+        /// </summary>
+        private bool CheckMemInfo()
+        {
+            if (memInfo == null)
+            {
+                MessageBox.Show("请先刷卡选择会员!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                intSearchMember.txtCardNumber.Focus();
+                return false;
+            }
+            return true;
+        }
+        #endregion
+
+        #region 快捷功能
+        /// <summary>
+        /// 显示操作员的快捷功能(快捷功能设置 CustomFunction 中选择的)
+        /// </summary>
+        private void BindShortcutFunction()
+        {
+            flowLayoutPanel_Shortcut.Controls.Clear();
+            string shortcutFunction = INTConfig.CurrentMaster.ShortcutFunction ?? "";
+            foreach (string id in shortcutFunction.Split('|'))
+            {
+                ToolStripItem item = GetMenuItem(GetShortcutForm(id));
+                if (item == null)
+                {
+                    continue;
+                }
+                INTButton button = new INTButton();
+                button.Size = new Size(120, 40);
+                button.Text = item.Text;
+                button.Tag = item.Tag;
+                button.Click += new EventHandler(ShortcutButton_Click);
+                flowLayoutPanel_Shortcut.Controls.Add(button);
+            }
+        }
+
+        /// <summary>
+        /// 快捷功能ID(CustomFunction 中复选框的 Tag)对应的窗口, 本程序中没有的窗口为空
+        /// </summary>
+        private string GetShortcutForm(string id)
+        {
+            switch (id)
+            {
+                case "2":
+                    return "FormRechargeMoney";
+                case "10":
+                    return "ConsumeQuick";
+                case "12":
+                    return "ConsumeTime";
+                case "13":
+                    return "ConsumePayPerViewQuick";
+                case "19":
+                    return "ReportTotal";
+                case "25":
+                    return "StaffManager";
+            }
+            return "";
+        }
+
+        /// <summary>
+        /// 按窗口名找菜单项
+        /// </summary>
+        private ToolStripItem GetMenuItem(string formName)
+        {
+            foreach (ToolStripMenuItem menu in menuStrip_Main.Items)
+            {
+                foreach (ToolStripItem item in menu.DropDownItems)
+                {
+                    if (item.Tag != null && item.Tag.ToString() == formName)
+                    {
+                        return item;
+                    }
+                }
+            }
+            return null;
+        }
+
+        private void ShortcutButton_Click(object sender, EventArgs e)
+        {
+            OpenForm(((Control)sender).Tag.ToString());
+        }
+        #endregion
+
+        private void MenuItem_Click(object sender, EventArgs e)
+        {
+            OpenForm(((ToolStripItem)sender).Tag.ToString());
+        }
+
+        /// <summary>
+        /// 打开菜单项(或快捷功能按钮)的 Tag 所指的窗口
+        /// </summary>
+        private void OpenForm(string formName)
+        {
+            // 会员资料可能已被其它窗口改动, 交给窗口前重新读取
+            if (memInfo != null)
+            {
+                intSearchMember_EventMemberSelected(new BLL.MemCard().GetMemCardInfo(memInfo.CardID));
+            }
+
+            switch (formName)
+            {
+                case "MemCardInfo":
+                    new MemCardInfo().ShowDialog(this);
+                    break;
+                case "FormRechargeMoney":
+                    FormRechargeMoney recharge = new FormRechargeMoney();
+                    recharge.memInfo = memInfo;
+                    recharge.ShowDialog(this);
+                    break;
+                case "MemBatchPayPerRecharge":
+                    // 按卡号列表充次, 须先选择会员
+                    if (CheckMemInfo())
+                    {
+                        new MemBatchPayPerRecharge(memInfo.CardID).ShowDialog(this);
+                    }
+                    break;
+                case "MemPrint":
+                    new MemPrint().ShowDialog(this);
+                    break;
+                case "ConsumeQuick":
+                    new ConsumeQuick(memInfo).ShowDialog(this);
+                    break;
+                case "ConsumePayPerViewQuick":
+                    new ConsumePayPerViewQuick().ShowDialog(this);
+                    break;
+                case "ConsumeTime":
+                    new ConsumeTime().ShowDialog(this);
+                    break;
+                case "ConsumePendingOrder":
+                    new ConsumePendingOrder().ShowDialog(this);
+                    break;
+                case "FormsReturn":
+                    new FormsReturn().ShowDialog(this);
+                    break;
+                case "ValueCard4Charge":
+                    ValueCard4Charge valueCard = new ValueCard4Charge();
+                    valueCard.CurrentCardID = memInfo == null ? "" : memInfo.CardID;
+                    valueCard.ShowDialog(this);
+                    break;
+                case "Stock_AddGoods":
+                    new Stock_AddGoods().ShowDialog(this);
+                    break;
+                case "WarningNumberSet":
+                    new WarningNumberSet().ShowDialog(this);
+                    break;
+                case "ReportTotal":
+                    new ReportTotal().ShowDialog(this);
+                    break;
+                case "StaffMoneyReport":
+                    new StaffMoneyReport().ShowDialog(this);
+                    break;
+                case "PromptSet":
+                    new PromptSet().ShowDialog(this);
+                    break;
+                case "StaffManager":
+                    new StaffManager().ShowDialog(this);
+                    break;
+                case "CustomFunction":
+                    new CustomFunction().ShowDialog(this);
+                    BindShortcutFunction();
+                    break;
+                case "Exit":
+                    this.Close();
+                    break;
+            }
+        }
+    }
+}

@@ -1,0 +1,32 @@
+// 短信 Web 服务代理 (添加 Web 引用生成的 SoapHttpClientProtocol 代理, 只留程序调用的方法).
+// Url 取自 JalviZo.ini [config] JalviZo_FormUI_SMSChengdu_SMS (Settings 中的同名设置), 没有时为默认的本机地址.
+namespace JalviZo.FormUI.SMSChengdu
+{
+    using System.CodeDom.Compiler;
+    using System.ComponentModel;
+    using System.Diagnostics;
+    using System.Web.Services;
+    using System.Web.Services.Description;
+    using System.Web.Services.Protocols;
+    using JalviZo.Common;
+
+    [GeneratedCode("System.Web.Services", "4.6.81.0")]
+    [DebuggerStepThrough]
+    [DesignerCategory("code")]
+    [WebServiceBinding(Name = "SMSSoap", Namespace = "http://tempuri.org/")]
+    public partial class SMS : SoapHttpClientProtocol
+    {
+        public SMS()
+        {
+            string url = new INIFile().IniReadValue("config", "JalviZo_FormUI_SMSChengdu_SMS");
+            this.Url = url != "" ? url : "http://127.0.0.1:8731/SMSChengdu/SMS.asmx";
+        }
+
+        [SoapDocumentMethod("http://tempuri.org/sendSMS", RequestNamespace = "http://tempuri.org/", ResponseNamespace = "http://tempuri.org/", Use = SoapBindingUse.Literal, ParameterStyle = SoapParameterStyle.Wrapped)]
+        public string sendSMS(string account, string mobile, string content, string sendTime)
+        {
+            object[] results = this.Invoke("sendSMS", new object[] { account, mobile, content, sendTime });
+            return ((string)(results[0]));
+        }
+    }
+}

@@ -1,0 +1,65 @@
+using System;
+using System.Windows.Forms;
+using JalviZo.FormUI;
+using JalviZo.FormUI.Class;
+using Xunit;
+
+namespace JalviZo.Tests
+{
+    // The start: Logon checks the operator through BLL Master; FormKeyShortcutSkin opens a screen
+    // only for an operator whose role does not forbid it.
+    [Collection("Database")]
+    public class StartTests : IDisposable
+    {
+        private readonly FreshDatabase db = new FreshDatabase();
+
+        public StartTests()
+        {
+            db.Use();
+            INTConfig.CurrentMaster = null;
+        }
+
+        public void Dispose()
+        {
+            INTConfig.CurrentMaster = null;
+            db.Dispose();
+        }
+
+        private static Logon LogonWith(string account, string password)
+        {
+            Logon logon = new Logon();
+            Ui.Field<TextBox>(logon, "textBox_Account").Text = account;
+            Ui.Field<TextBox>(logon, "textBox_Password").Text = password;
+            return logon;
+        }
+
+        [Fact]
+        public void LogonRefusesAWrongPasswordAndLetsTheAdminIn()
+        {
+            Logon logon = LogonWith("admin", "wrong");
+            Assert.Equal(new[] { "MessageBoxForm" }, Ui.Windows(() => Ui.Call(logon, "button_Logon_Click")));
+            Assert.Null(INTConfig.CurrentMaster);
+            Assert.NotEqual(DialogResult.OK, logon.DialogResult);
+
+            logon = LogonWith("admin", "admin");
+            Assert.Empty(Ui.Windows(() => Ui.Call(logon, "button_Logon_Click")));
+            Assert.Equal("admin", INTConfig.CurrentMaster.Account);
+            Assert.Equal(DialogResult.OK, logon.DialogResult);
+        }
+
+        [Fact]
+        public void AScreenOpensOnlyForAnOperatorWhoseRoleAllowsIt()
+        {
+            FormKeyShortcutSkin screen = new Logon();
+            string[] refused = { "MessageBoxForm" };                       // 对不起,操作权限不足!
+            Assert.Equal(refused, Ui.Windows(() => screen.ShowDialog()));   // nobody logged on
+
+            Ui.Call(LogonWith("admin", "admin"), "button_Logon_Click");
+            INTConfig.CurrentMaster.MasterClass.Authority = ",Logon,";
+            Assert.Equal(refused, Ui.Windows(() => screen.ShowDialog()));   // the role forbids it
+
+            INTConfig.CurrentMaster.MasterClass.Authority = ",Main,";
+            Assert.Equal(new[] { "Logon" }, Ui.Windows(() => screen.ShowDialog()));
+        }
+    }
+}
