@@ -738,3 +738,7 @@ INSERT INTO GoodsClass (ID, ClassName, ParentID) VALUES (3, '服务', 0);
 -- Walk-in card "0" (散客): ConsumeQuick and ConsumeTime load it with GetMemCardInfo("0"), which
 -- needs exactly one row. Walk-in orders have CardID '0' and MemID 0 (005 Report.GetMem8Report).
 INSERT INTO MemCard (ID, CardID, Name, CreateTime) VALUES (0, '0', '散客', datetime('now', 'localtime'));
+
+-- A supplier: Stock_AddGoods.bindSupplier selects the first supplier on load and throws when there
+-- is none.
+INSERT INTO Supplier (ID, SupplierCode, SupplierName, CreatTime) VALUES (1, '0001', '默认供货商', datetime('now', 'localtime'));

@@ -61,5 +61,25 @@ namespace JalviZo.Tests
             INTConfig.CurrentMaster.MasterClass.Authority = ",Main,";
             Assert.Equal(new[] { "Logon" }, Ui.Windows(() => screen.ShowDialog()));
         }
+
+        [Fact]
+        public void MainOpensEachScreenOfItsMenus()
+        {
+            Ui.Call(LogonWith("admin", "admin"), "button_Logon_Click");
+            Main main = new Main();
+            main.GetType().GetMethod("intSearchMember_EventMemberSelected", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(main, new object[] { new JalviZo.BLL.MemCard().GetMemCardInfo("0") });
+            MenuStrip menu = Ui.Field<MenuStrip>(main, "menuStrip_Main");
+            foreach (ToolStripMenuItem top in menu.Items)
+            {
+                foreach (ToolStripItem item in top.DropDownItems)
+                {
+                    string screen = (string)item.Tag;
+                    if (screen == null || screen == "Exit")
+                        continue;
+                    Assert.Contains(screen, Ui.Windows(() => item.PerformClick()));
+                }
+            }
+        }
     }
 }
