@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using JalviZo.FormUI.Class;
@@ -10,6 +11,8 @@ using JalviZo.FormUI.FormsSetup;
 using JalviZo.FormUI.Report;
 using JalviZo.Model;
 using JalviZo.Skin.Control;
+using INT.BelroBex;
+using INT.UPEvent;
 
 namespace JalviZo.FormUI
 {
@@ -23,6 +26,11 @@ namespace JalviZo.FormUI
         /// </summary>
         private ModelMemCard memInfo;
 
+        /// <summary>
+        /// 加密锁插拔通知
+        /// </summary>
+        private CheckKey checkKey;
+
         public Main()
         {
             InitializeComponent();
@@ -32,7 +40,57 @@ namespace JalviZo.FormUI
         {
             toolStripStatusLabel_Master.Text = "操作员: " + INTConfig.CurrentMaster.Name;
             BindShortcutFunction();
+
+            // 数据升级, 删除更新配置文件
+            string dataVersion = new BLL.Version().GetVersion();
+            if (dataVersion == "6.9.1.3" || dataVersion == "6.9.1.4" || dataVersion == "6.9.1.6")
+            {
+                new UPAction().DoAction(dataVersion);
+            }
+            UPAction.DeleteUpdateFileConfig();
+
+            // 加密锁插入或拔出时重新检查加密锁
+            checkKey = new CheckKey(CheckSoftKey, CheckSoftKey, null);
+            checkKey.RegisterDeviceNotification(this);
+
+            // 检查新版本 (后台, 服务不通时 GetVersion 为空)
+            BackgroundWorker bwCheckVersion = new BackgroundWorker();
+            bwCheckVersion.DoWork += new DoWorkEventHandler(bwCheckVersion_DoWork);
+            bwCheckVersion.RunWorkerCompleted += new RunWorkerCompletedEventHandler(bwCheckVersion_RunWorkerCompleted);
+            bwCheckVersion.RunWorkerAsync();
         }
+
+        #region 加密锁和新版本
+        private void CheckSoftKey()
+        {
+            new FormLoadKey().ShowDialog(this);
+        }
+
+        protected override void WndProc(ref Message m)
+        {
+            if (checkKey != null)
+            {
+                checkKey.OverFormWndProc(ref m);
+            }
+            base.WndProc(ref m);
+        }
+
+        private void bwCheckVersion_DoWork(object sender, DoWorkEventArgs e)
+        {
+            SoftWebService softWebService = new SoftWebService();
+            string netVer = softWebService.GetVersion();
+            e.Result = softWebService.IsOldVersion(netVer) ? netVer : "";
+            softWebService.Dispose();
+        }
+
+        private void bwCheckVersion_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            if (e.Error == null && (string)e.Result != "")
+            {
+                statusStrip_Main.Items.Add("发现新版本: " + e.Result);
+            }
+        }
+        #endregion
 
         #region 会员选择事件
         private void intSearchMember_EventMemberSelected(ModelMemCard selectedMemInfo)
