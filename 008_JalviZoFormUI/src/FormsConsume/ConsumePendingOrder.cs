@@ -367,18 +367,18 @@ namespace JalviZo.FormUI.FormsConsume
                 order.MasterID = INTConfig.CurrentMaster.ID;
                 order.MasterName = INTConfig.CurrentMaster.Name;
                 // PayInfo is rebuilt as eight "|"-separated slots. Slot i+1 is matched against the
-                // numeric value of the chosen pay type.
+                // numeric value of the chosen pay type, which takes the order's amount; the others are 0.
                 for (int i = 0; i < 8; i++)
                 {
                     order.PayInfo += (order.PayInfo == "" ? "" : "|");
 
                     if (i + 1 == (int)expType)
                     {
-                        order.PayInfo += 0;
+                        order.PayInfo += order.DiscountMoney;
                     }
                     else
                     {
-                        order.PayInfo += order.DiscountMoney;
+                        order.PayInfo += 0;
                     }
                 }
                 //推荐积分

@@ -710,6 +710,8 @@ namespace JalviZo.FormUI.FormsConsume
                 this.memInfo = null;
                 return;
             }
+            // A row being added has no values yet (Mono raises SelectionChanged then).
+            if (this.dataGridView_List.SelectedRows[0].Cells["Column10"].Value == null) return;
             // Column10 is cell 11, the CardType.
             if (this.dataGridView_List.SelectedRows[0].Cells["Column10"].Value.ToString() == "1")
             {

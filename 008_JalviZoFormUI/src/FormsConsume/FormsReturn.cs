@@ -449,10 +449,11 @@ namespace JalviZo.FormUI.FormsConsume
             order.MemName = orderOld.MemName;
             order.CardID = orderOld.CardID;
             // The text boxes, which the cashier may edit, supply the money and points. The
-            // currency symbol is stripped before parsing.
+            // currency symbol is stripped before parsing. Both boxes already show the return's
+            // amounts negative (dataGridViewRetrunDetail_CellEndEdit), so they are taken as shown.
             order.DiscountMoney = decimal.Parse(textBox_Money.Text.Replace(StringConstant.moneyFormat1, ""));
             order.Remark = textBox_Remark.Text.Trim().ToString();
-            order.GavePoint = -int.Parse(textBox_Point.Text);
+            order.GavePoint = int.Parse(textBox_Point.Text);
             order.TotalNumber = 0;
             order.TotalMoney = 0;
 

@@ -1,0 +1,622 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using JalviZo.BLL;
+using JalviZo.Common;
+using JalviZo.FormUI.Class;
+using JalviZo.FormUI.FormsConsume;
+using JalviZo.Model;
+using Xunit;
+
+namespace JalviZo.Tests
+{
+    // The sales screens of 消费管理 run as the cashier runs them: the real 008 form shown under Xvfb,
+    // its controls filled and its own handlers called; the pay window (ConsumeBalance) and the
+    // message boxes they open are answered as they come up; then the member, stock, count and order
+    // rows are read back. BusinessTests covers the same jobs at BLL level with hand-built orders.
+
+    [Collection("Database")]
+    public class SalesScreenTests : IDisposable
+    {
+        private readonly FreshDatabase db = new FreshDatabase();
+        private readonly bool allowChange = INTConfig.Order_AllowChangeMoney;
+        private readonly bool enablePassword = INTConfig.Member_EnablePassword;
+        private readonly List<Form> shown = new List<Form>();
+
+        public SalesScreenTests()
+        {
+            db.Use();
+            INTConfig.CurrentMaster = new Master().GetModel("admin");
+            new CardLevel().Add(new ModelCardLevel("金卡", "0", 10m, 0.9m));   // 9 折, 10 元 1 分
+        }
+
+        public void Dispose()
+        {
+            foreach (Form form in shown)
+                form.Dispose();
+            INTConfig.Order_AllowChangeMoney = allowChange;
+            INTConfig.Member_EnablePassword = enablePassword;
+            INTConfig.CurrentMaster = null;
+            db.Dispose();
+        }
+
+        #region 会员、商品和界面操作
+
+        private static ModelMemCard Member(string cardID, decimal money)
+        {
+            ModelMemCard mem = new ModelMemCard();
+            mem.CardID = cardID;
+            mem.Name = "会员" + cardID;
+            mem.LevelID = new CardLevel().GetCardLevelList()[0].ID;
+            mem.Money = money;
+            mem.State = CardState.Normal;
+            mem.PastTime = DateTime.Now.AddYears(1);
+            mem.Birthday = new DateTime(1990, 1, 1);
+            Assert.Equal(1, new MemCard().Add(mem));
+            return new MemCard().GetMemCardInfo(cardID);
+        }
+
+        private static ModelMemCard Reload(string cardID)
+        {
+            return new MemCard().GetMemCardInfo(cardID);
+        }
+
+        /// <summary>
+        /// goodsType 0 产品 (20 元, 有库存), 1 服务项目
+        /// </summary>
+        private static ModelGoods Goods(string code, decimal number, int goodsType)
+        {
+            Assert.Equal(1, new Goods().Add(new ModelGoods(code, goodsType == 0 ? 1 : 3, "商品" + code, "", "个", number, 0m, 12m, 20m, 0, 0m, goodsType, 1,
+                DateTime.Now, DateTime.Now.AddYears(1), 0m), new Hashtable()));
+            return new Goods().GetModel(code);
+        }
+
+        private T Open<T>(T form) where T : Form
+        {
+            shown.Add(form);
+            form.Show();
+            return form;
+        }
+
+        private static object Invoke(object form, string method, params object[] args)
+        {
+            return form.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(form, args);
+        }
+
+        /// <summary>
+        /// Runs the action and answers the windows it opens: a window named in answers (its type
+        /// name, or "MessageBoxForm:" + the message) gets that answer, any other is closed.
+        /// Returns the names in the order they came up. Windows open before the action are left alone.
+        /// </summary>
+        private static List<string> Answer(Action action, params KeyValuePair<string, Action<Form>>[] answers)
+        {
+            List<string> names = new List<string>();
+            HashSet<Form> seen = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && !seen.Contains(f)).ToList())
+                {
+                    seen.Add(f);
+                    string name = f.GetType().Name;
+                    FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                    if (text != null)
+                        name += ":" + text.GetValue(f);
+                    names.Add(name);
+                    Action<Form> answer = answers.Where(a => name == a.Key).Select(a => a.Value).FirstOrDefault();
+                    // Answered later from the message loop, so a window the answer opens is seen too.
+                    Form target = f;
+                    f.BeginInvoke((MethodInvoker)delegate
+                    {
+                        if (answer != null)
+                            answer(target);
+                        else
+                            target.Close();
+                    });
+                }
+            };
+            timer.Start();
+            try
+            {
+                action();
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+            return names;
+        }
+
+        private static KeyValuePair<string, Action<Form>> On(string name, Action<Form> answer)
+        {
+            return new KeyValuePair<string, Action<Form>>(name, answer);
+        }
+
+        private static KeyValuePair<string, Action<Form>> Reply(string message, DialogResult result)
+        {
+            return On("MessageBoxForm:" + message, f => f.DialogResult = result);
+        }
+
+        /// <summary>
+        /// ConsumeBalance: the pay boxes (余额, 现金, ... in order; null leaves a box as it is), then 确定.
+        /// </summary>
+        private static KeyValuePair<string, Action<Form>> Pay(params string[] boxes)
+        {
+            return On("ConsumeBalance", f =>
+            {
+                for (int i = 0; i < boxes.Length; i++)
+                {
+                    if (boxes[i] != null)
+                        Ui.Field<TextBox>(f, "textBox_Pay" + (i + 1)).Text = boxes[i];
+                }
+                Ui.Call(f, "button_OK_Click");
+            });
+        }
+
+        private static DataRow OneOrder(string where)
+        {
+            return (DataRow)Assert.Single(FreshDatabase.Query("select * from OrderLog where " + where).Rows);
+        }
+
+        /// <summary>
+        /// 商品消费: the goods codes typed into the code box (Enter each), then 挂单 or 结算 paid from the balance.
+        /// </summary>
+        private List<string> SellGoods(string cardID, bool pending, params string[] codes)
+        {
+            ConsumeProduct form = Open(new ConsumeProduct { CurrentCardID = cardID });
+            foreach (string code in codes)
+            {
+                Ui.Field<TextBox>(form, "txtGoodsCode").Text = code;
+                Invoke(form, "txtGoodsCode_KeyPress", form, new KeyPressEventArgs('\r'));
+            }
+            return Answer(() => Ui.Call(form, pending ? "btnPending_Click" : "btnSettle_Click"), Pay());
+        }
+
+        #endregion
+
+        [Fact]
+        public void QuickSaleChargesAMembersBalanceWithPointsAndAWalkInPaysCashWithout()
+        {
+            ModelMemCard mem = Member("C1", 200m);
+            ConsumeQuick form = Open(new ConsumeQuick());
+            Invoke(form, "searchMemberControl_EventMemberSelected", mem);
+            Ui.Field<TextBox>(form, "TextBox_PointMoney1").Text = "100";      // 9 折 90, 9 分
+            Assert.Equal("9", Ui.Field<TextBox>(form, "TextBox_PointPoint").Text);
+            Assert.Equal(new[] { "ConsumeBalance", "MessageBoxForm:操作成功." }, Answer(() => Ui.Call(form, "Button_PointExpense_Click"), Pay()));
+
+            mem = Reload("C1");
+            Assert.Equal(110m, mem.Money);
+            Assert.Equal(9, mem.Point);
+            DataRow order = OneOrder("CardID='C1'");
+            Assert.Equal((int)OrderType.MemPoint, Convert.ToInt32(order["OrderType"]));
+            Assert.Equal(90m, Convert.ToDecimal(order["DiscountMoney"]));
+            Assert.Equal(1, Convert.ToInt32(order["PayType"]));     // 余额
+
+            // 散客: card "0", no balance to pay from, full price, no points
+            Ui.Field<CheckBox>(form, "checkBox_NoMember").Checked = true;
+            Ui.Field<TextBox>(form, "TextBox_PointMoney1").Text = "50";
+            Assert.Equal(new[] { "ConsumeBalance", "MessageBoxForm:操作成功." }, Answer(() => Ui.Call(form, "Button_PointExpense_Click"), Pay()));
+            order = OneOrder("CardID='0'");
+            Assert.Equal(50m, Convert.ToDecimal(order["DiscountMoney"]));
+            Assert.Equal(0, Convert.ToInt32(order["GavePoint"]));
+            Assert.StartsWith("0|50.00|", order["PayInfo"].ToString());
+        }
+
+        [Fact]
+        public void GoodsSaleTakesStockBalanceAndGivesPointsPerLine()
+        {
+            Member("C1", 200m);
+            Goods("6901", 10m, 0);
+            Assert.Equal(new[] { "ConsumeBalance", "MessageBoxForm:操作成功." }, SellGoods("C1", false, "6901", "6901"));   // 2 x 20 x 0.9 = 36
+
+            ModelMemCard mem = Reload("C1");
+            Assert.Equal(164m, mem.Money);
+            Assert.Equal(3, mem.Point);
+            Assert.Equal(8m, new Goods().GetModel("6901").Number);
+            ModelOrderLog order = new OrderLog().GetModelFull(OneOrder("CardID='C1'")["OrderCode"].ToString());
+            Assert.Equal(OrderState.Consume, order.State);
+            ModelOrderDetail detail = Assert.Single(order.OrderDetailList);
+            Assert.Equal(2m, detail.Number);
+            Assert.Equal(36m, detail.DiscountPrice);
+        }
+
+        [Fact]
+        public void TimedSaleStartsStopsAndSettlesTheLevelsPriceOfTheFee()
+        {
+            Member("C1", 200m);
+            ConsumeTime form = Open(new ConsumeTime());
+            DataGridView list = Ui.Field<DataGridView>(form, "dataGridView_List");
+            Assert.Equal(new[] { "MessageBoxForm:进场成功!计时开始!" }, Answer(() => Invoke(form, "searchMemberControl_EventMemberSelected", Reload("C1"))));
+            DataRow timing = (DataRow)Assert.Single(FreshDatabase.Query("select * from OrderTime where CardID='C1'").Rows);
+            Assert.Equal("0", timing["State"].ToString());
+
+            Assert.Equal(new[] { "MessageBoxForm:已结束消费!" }, Answer(() => Invoke(form, "dataGridView_List_CellClick_1", list, new DataGridViewCellEventArgs(7, 0))));
+            Assert.NotEqual("", list.Rows[0].Cells[5].Value.ToString());
+
+            Ui.Field<TextBox>(form, "textBox_ConsumeMoney").Text = "100";
+            Assert.Equal(new[] { "ConsumeBalance", "MessageBoxForm:操作成功." }, Answer(() => Ui.Call(form, "intButton1_Click"), Pay()));
+
+            ModelMemCard mem = Reload("C1");
+            Assert.Equal(110m, mem.Money);
+            Assert.Equal(9, mem.Point);
+            DataRow order = OneOrder("CardID='C1'");
+            Assert.Equal((int)OrderType.TimeConsume, Convert.ToInt32(order["OrderType"]));
+            Assert.Equal(timing["OrderCode"].ToString(), order["OrderCode"].ToString());
+            Assert.Empty(FreshDatabase.Query("select * from OrderTime").Rows);
+        }
+
+        /// <summary>
+        /// FormRechargeCount's BLL path (its own screen's test is elsewhere): counts of a service on the card.
+        /// </summary>
+        private static void TopUpCounts(ModelMemCard mem, ModelGoods service, int count)
+        {
+            string code = DateTime.Now.ToString("yyMMddhhssmmff");
+            List<ModelCardByCount> counts = new List<ModelCardByCount>();
+            counts.Add(new ModelCardByCount(service.ID, 0, service.Name, 300m, DateTime.Now, DateTime.Now.AddYears(1), count, count, ""));
+            counts[0].CountCode = code;
+            counts[0].CardID = mem.CardID;
+            ModelRechargeLog rec = new ModelRechargeLog(code, mem.ID, mem.CardID, mem.Name, RechargeType.批量会员充次, OrderPayType.计次, 300m, 0, "0|0|0|0|0|0|0|0",
+                count.ToString(), INTConfig.CurrentMaster.ID, INTConfig.CurrentMaster.Name, "");
+            Assert.True(new Recharge().Add(rec, counts));
+        }
+
+        private static int OverCount(ModelGoods service, string cardID)
+        {
+            DataRow row = (DataRow)Assert.Single(new CardByCount().GetList(service.ID, cardID).Tables[0].Rows);
+            return Convert.ToInt32(row["OverCount"]);
+        }
+
+        [Fact]
+        public void QuickCountSaleTakesOneUseAtEachSwipeAndAsksBeforeASecond()
+        {
+            ModelGoods service = Goods("8001", 0m, 1);
+            TopUpCounts(Member("C1", 200m), service, 10);
+            ConsumePayPerViewQuick form = Open(new ConsumePayPerViewQuick());
+            Ui.Field<TextBox>(form, "txtGoodsCode").Text = "8001";
+            Invoke(form, "txtGoodsCode_KeyPress", form, new KeyPressEventArgs('\r'));
+
+            Assert.Empty(Answer(() => Invoke(form, "searchMemberControl_EventMemberSelected", Reload("C1"))));
+            Assert.Equal(9, OverCount(service, "C1"));
+            Assert.Equal((int)OrderType.PayPerView, Convert.ToInt32(OneOrder("CardID='C1'")["OrderType"]));
+            Assert.Equal(200m, Reload("C1").Money);
+
+            // the same card again: asked, and 否 takes nothing
+            Assert.Equal(new[] { "MessageBoxForm:会员已经刷过卡,是否继续!" },
+                Answer(() => Invoke(form, "searchMemberControl_EventMemberSelected", Reload("C1")), Reply("会员已经刷过卡,是否继续!", DialogResult.No)));
+            Assert.Equal(9, OverCount(service, "C1"));
+        }
+
+        [Fact]
+        public void CountSaleTakesTheUsesTypedAndRefusesMoreThanAreLeft()
+        {
+            ModelGoods service = Goods("8001", 0m, 1);
+            TopUpCounts(Member("C1", 200m), service, 3);
+            ConsumePayPerViewService form = Open(new ConsumePayPerViewService { CurrentCardID = "C1" });
+            DataGridViewRow row = Ui.Field<DataGridView>(form, "dataGridView_List").Rows[0];
+
+            row.Cells["Column_Number"].Value = "4";
+            Assert.Equal(new[] { "MessageBoxForm:商品8001剩余次数不足!" }, Answer(() => Ui.Call(form, "btnOK_Click")));
+            Assert.Equal(3, OverCount(service, "C1"));
+
+            row.Cells["Column_Number"].Value = "2";
+            Assert.Equal(new[] { "MessageBoxForm:操作成功." }, Answer(() => Ui.Call(form, "btnOK_Click")));
+            Assert.Equal(1, OverCount(service, "C1"));
+            DataRow order = OneOrder("CardID='C1' and OrderType=" + (int)OrderType.OrderCount);
+            Assert.Equal(2m, Convert.ToDecimal(order["TotalNumber"]));
+            Assert.Equal(200m, Reload("C1").Money);
+        }
+
+        #region 挂单
+
+        /// <summary>
+        /// ConsumePendingOrder with the member's rows listed (查询 by card); the first row clicked.
+        /// </summary>
+        private ConsumePendingOrder PendingList(string cardID)
+        {
+            ConsumePendingOrder form = Open(new ConsumePendingOrder());
+            Invoke(form, "searchMemberControl_EventMemberSelected", Reload(cardID));
+            DataGridView list = Ui.Field<DataGridView>(form, "dataGridView_OrderList");
+            Invoke(form, "dataGridView_OrderList_CellMouseClick", list, new DataGridViewCellMouseEventArgs(1, 0, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
+            return form;
+        }
+
+        private static List<string> Menu(ConsumePendingOrder form, string item, params KeyValuePair<string, Action<Form>>[] answers)
+        {
+            return Answer(() => Invoke(form, "ToolStripMenuItem_Click", new ToolStripMenuItem(item), EventArgs.Empty), answers);
+        }
+
+        [Fact]
+        public void PendingOrdersAreListedAndOneIsSettledFromTheBalance()
+        {
+            Member("C1", 200m);
+            Goods("6901", 10m, 0);
+            Assert.Equal(new[] { "MessageBoxForm:挂单成功!" }, SellGoods("C1", true, "6901"));
+            Assert.Equal(200m, Reload("C1").Money);
+
+            ConsumePendingOrder form = PendingList("C1");
+            Assert.Equal(1, Ui.Field<DataGridView>(form, "dataGridView_OrderList").Rows.Count);
+            Assert.Equal(new[] { "MessageBoxForm:" + "结算此订单时是否打印小票?\r\n[是]:结算并打印小票\n[否]:结算但不打印小票\n[取消]:取消操作", "ConsumeBalance" },
+                Menu(form, "结算此订单", On("MessageBoxForm:结算此订单时是否打印小票?\r\n[是]:结算并打印小票\n[否]:结算但不打印小票\n[取消]:取消操作", f => f.DialogResult = DialogResult.No), Pay()));
+
+            ModelMemCard mem = Reload("C1");
+            Assert.Equal(182m, mem.Money);
+            Assert.Equal(1, mem.Point);
+            Assert.Equal((int)OrderState.Consume, Convert.ToInt32(OneOrder("CardID='C1'")["State"]));
+            Assert.Empty(Ui.Field<DataGridView>(form, "dataGridView_OrderList").Rows);
+        }
+
+        [Fact]
+        public void SettlingAllOfAMembersPendingOrdersChargesThePayTypeChosen()
+        {
+            Member("C1", 200m);
+            Goods("6901", 10m, 0);
+            SellGoods("C1", true, "6901");
+            SellGoods("C1", true, "6901", "6901");
+
+            Assert.Equal(new[] { "ConsumeBalance" }, Menu(PendingList("C1"), "结算此会员所有订单", Pay()));   // 18 + 36 from the balance
+            Assert.Equal(146m, Reload("C1").Money);
+            Assert.Equal(2, FreshDatabase.Query("select * from OrderLog where CardID='C1' and State=0 and PayType=1").Rows.Count);
+
+            Member("C2", 200m);
+            SellGoods("C2", true, "6901");
+            Menu(PendingList("C2"), "结算此会员所有订单", Pay("", "18"));                                         // cash: the balance stays
+            Assert.Equal(200m, Reload("C2").Money);
+            Assert.Equal("0|18.00|0|0|0|0|0|0", OneOrder("CardID='C2'")["PayInfo"].ToString());
+        }
+
+        [Fact]
+        public void APendingOrderIsEditedInTheSalesScreenOrCancelled()
+        {
+            Member("C1", 200m);
+            Goods("6901", 10m, 0);
+            Goods("6902", 10m, 0);
+            SellGoods("C1", true, "6901");
+
+            ConsumePendingOrder form = PendingList("C1");
+            Assert.Equal(new[] { "ConsumeProduct", "MessageBoxForm:挂单成功!" }, Menu(form, "修改此会员挂单订单", On("ConsumeProduct", f =>
+            {
+                Ui.Field<TextBox>(f, "txtGoodsCode").Text = "6902";
+                Invoke(f, "txtGoodsCode_KeyPress", f, new KeyPressEventArgs('\r'));
+                Ui.Call(f, "btnPending_Click");
+            })));
+            ModelOrderLog order = new OrderLog().GetModelFull(OneOrder("CardID='C1'")["OrderCode"].ToString());
+            Assert.Equal(OrderState.Unsettled, order.State);
+            Assert.Equal(new[] { "6901", "6902" }, order.OrderDetailList.Select(d => d.GoodsCode).OrderBy(c => c).ToArray());
+            Assert.Equal(36m, order.DiscountMoney);
+
+            Assert.Equal(new[] { "MessageBoxForm:撤销挂单成功！" }, Menu(form, "撤销此挂单订单"));
+            Assert.Empty(FreshDatabase.Query("select * from OrderLog").Rows);
+            Assert.Equal(200m, Reload("C1").Money);
+        }
+
+        [Fact]
+        public void PendingOrdersAreExportedToAnExcelFile()
+        {
+            Member("C1", 200m);
+            Goods("6901", 10m, 0);
+            SellGoods("C1", true, "6901");
+            ConsumePendingOrder form = PendingList("C1");
+            string file = Path.Combine(Path.GetTempPath(), "JalviZo.Tests", Guid.NewGuid().ToString("N") + ".xls");
+            try
+            {
+                // Export_Click asks for the file in a SaveFileDialog, which the test cannot fill in:
+                // it goes on from where the dialog hands back the path, as Export_Click does.
+                typeof(ConsumePendingOrder).GetField("dgvExport", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, Ui.Field<DataGridView>(form, "dataGridView_OrderList"));
+                typeof(ConsumePendingOrder).GetField("fileExportPath", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, file);
+                Ui.Field<System.ComponentModel.BackgroundWorker>(form, "bgWorkerExportExcel").WorkerReportsProgress = true;
+                Assert.Single(Answer(() => Invoke(form, "ExportExcel", form, new System.ComponentModel.DoWorkEventArgs(null)),
+                    On("MessageBoxForm:" + string.Format("导出Excel到'{0}'成功,是否立刻打开这个文件?", file), f => f.DialogResult = DialogResult.Cancel)));
+
+                using (FileStream stream = File.OpenRead(file))
+                {
+                    NPOI.SS.UserModel.ISheet sheet = new NPOI.HSSF.UserModel.HSSFWorkbook(stream).GetSheet("订单详情");
+                    Assert.Equal("会员卡号", sheet.GetRow(0).GetCell(1).StringCellValue);
+                    Assert.Equal(OneOrder("CardID='C1'")["OrderCode"].ToString(), sheet.GetRow(1).GetCell(0).StringCellValue);
+                    Assert.Equal("C1", sheet.GetRow(1).GetCell(1).StringCellValue);
+                }
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        #endregion
+
+        #region 退货
+
+        private FormsReturn ReturnList(string cardID)
+        {
+            FormsReturn form = Open(new FormsReturn());
+            Ui.Field<TextBox>(form, "txtCardNumber").Text = cardID;
+            Ui.Call(form, "btnQuery_Click");
+            Ui.Field<DataGridView>(form, "dataGridView_OrderList").Rows[0].Selected = true;
+            return form;
+        }
+
+        [Fact]
+        public void PartReturnPutsBackStockAndMoneyAndTakesBackItsPoints()
+        {
+            Member("C1", 200m);
+            Goods("6901", 10m, 0);
+            SellGoods("C1", false, "6901", "6901", "6901");    // 54 元, 5 分
+            FormsReturn form = ReturnList("C1");
+            Invoke(form, "contextMenuStrip_OrderList_Click", Ui.Field<ToolStripMenuItem>(form, "ToolStripMenuItem_CancelGoods"), EventArgs.Empty);
+            DataGridView detail = Ui.Field<DataGridView>(form, "dataGridViewRetrunDetail");
+            detail.Rows[0].Selected = true;
+            detail.Rows[0].Cells[7].Value = "2";
+            Invoke(form, "dataGridViewRetrunDetail_CellEndEdit", detail, new DataGridViewCellEventArgs(7, 0));
+            Assert.Equal("-3", Ui.Field<TextBox>(form, "textBox_Point").Text);
+
+            Assert.Equal(new[] { "ConsumeBalance", "MessageBoxForm:退货成功" }, Answer(() => Ui.Call(form, "Button_Save_Click"), Pay()));
+            ModelMemCard mem = Reload("C1");
+            Assert.Equal(200m - 54m + 36m, mem.Money);
+            Assert.Equal(5 - 3, mem.Point);
+            Assert.Equal(9m, new Goods().GetModel("6901").Number);
+            Assert.Equal(-3, Convert.ToInt32(OneOrder("OrderType=" + (int)OrderType.Return)["GavePoint"]));
+            Assert.Equal(4, Convert.ToInt32(OneOrder("OrderType=0")["State"]));
+        }
+
+        [Fact]
+        public void WholeReturnUndoesTheSale()
+        {
+            Member("C1", 200m);
+            Goods("6901", 10m, 0);
+            SellGoods("C1", false, "6901", "6901", "6901");
+            FormsReturn form = ReturnList("C1");
+            Assert.Equal(new[] { "MessageBoxForm:你真的要将此单全部退货吗？", "ConsumeBalance", "MessageBoxForm:退货成功" },
+                Answer(() => Invoke(form, "contextMenuStrip_OrderList_Click", Ui.Field<ToolStripMenuItem>(form, "ToolStripMenuItemAll"), EventArgs.Empty),
+                    Reply("你真的要将此单全部退货吗？", DialogResult.Yes), Pay()));
+
+            ModelMemCard mem = Reload("C1");
+            Assert.Equal(200m, mem.Money);
+            Assert.Equal(0, mem.Point);
+            Assert.Equal(10m, new Goods().GetModel("6901").Number);
+            Assert.Equal(3, Convert.ToInt32(OneOrder("OrderType=0")["State"]));
+        }
+
+        #endregion
+
+        [Fact]
+        public void ValueCardChargeTakesMoneyOffTheBalanceOnlyIfItIsThere()
+        {
+            ModelMemCard mem = Member("C1", 200m);
+            ValueCard4Charge form = Open(new ValueCard4Charge());
+            Invoke(form, "searchMemberControl_EventMemberSelected", mem);
+            Ui.Field<TextBox>(form, "TextBox_Money").Text = "300";
+            Assert.Equal(new[] { "MessageBoxForm:对不起!该会员余额不足!" }, Answer(() => Ui.Call(form, "Button_Save_Click")));
+
+            Ui.Field<TextBox>(form, "TextBox_Money").Text = "50";
+            Assert.Equal(new[] { "MessageBoxForm:您确定要执行该操作么?", "MessageBoxForm:操作成功" },
+                Answer(() => Ui.Call(form, "Button_Save_Click"), Reply("您确定要执行该操作么?", DialogResult.Yes)));
+            Assert.Equal(150m, Reload("C1").Money);
+            DataRow rec = (DataRow)Assert.Single(FreshDatabase.Query("select * from RechargeLog where CardID='C1'").Rows);
+            Assert.Equal((int)RechargeType.Subtract, Convert.ToInt32(rec["Type"]));
+        }
+
+        [Fact]
+        public void AMemberPasswordIsAskedAndAWrongOneStopsTheSale()
+        {
+            ModelMemCard mem = Member("C1", 200m);
+            FreshDatabase.Exec("update MemCard set [Password]='123' where CardID='C1'");
+            INTConfig.Member_EnablePassword = true;
+            ConsumeQuick form = Open(new ConsumeQuick());
+            Invoke(form, "searchMemberControl_EventMemberSelected", mem);
+            Func<string, bool, KeyValuePair<string, Action<Form>>> password = (text, close) => On("PasswordConfirm", f =>
+            {
+                Ui.Field<TextBox>(f, "textBox_Password").Text = text;
+                Ui.Call(f, "button_OK_Click");
+                if (close)
+                    f.Close();
+            });
+
+            Ui.Field<TextBox>(form, "TextBox_PointMoney1").Text = "100";
+            Assert.Equal(new[] { "PasswordConfirm", "MessageBoxForm:会员密码错误,请重新输入!" }, Answer(() => Ui.Call(form, "Button_PointExpense_Click"), password("999", true)));
+            Assert.Empty(FreshDatabase.Query("select * from OrderLog").Rows);
+
+            Ui.Field<TextBox>(form, "TextBox_PointMoney1").Text = "100";
+            Assert.Equal(new[] { "PasswordConfirm", "ConsumeBalance", "MessageBoxForm:操作成功." }, Answer(() => Ui.Call(form, "Button_PointExpense_Click"), password("123", false), Pay()));
+            Assert.Equal(110m, Reload("C1").Money);
+        }
+
+        #region 结算 (ConsumeBalance)
+
+        /// <summary>
+        /// ConsumeBalance for 90 元 with the pay mask; the pay boxes filled, then 确定. Returns the
+        /// windows it showed; paid is the PayInfo handed to the screen, or null.
+        /// </summary>
+        private List<string> Settle(ModelMemCard mem, int payTypes, out string paid, params string[] boxes)
+        {
+            string payInfo = null;
+            ConsumeBalance form = Open(new ConsumeBalance(true, 90m, mem, payTypes));
+            form.eventPayConfirm += (type, money, info) => payInfo = (int)type + ":" + money + ":" + info;
+            for (int i = 0; i < boxes.Length; i++)
+                Ui.Field<TextBox>(form, "textBox_Pay" + (i + 1)).Text = boxes[i];
+            List<string> names = Answer(() => Ui.Call(form, "button_OK_Click"));
+            paid = payInfo;
+            return names;
+        }
+
+        [Fact]
+        public void TheBalanceIsUsedWhenItCoversTheSumAndNeverBeyondIt()
+        {
+            string paid;
+            Assert.Empty(Settle(Member("C1", 200m), 255, out paid));
+            Assert.Equal("1:90:90|0|0|0|0|0|0|0", paid);
+
+            ModelMemCard poor = Member("C2", 50m);
+            Assert.Empty(Settle(poor, 255, out paid));                                   // too little: cash is offered instead
+            Assert.Equal("2:90:0|90|0|0|0|0|0|0", paid);
+            Assert.Equal(new[] { "MessageBoxForm:会员余额不足!" }, Settle(poor, 255, out paid, "60", "30"));
+            Assert.Null(paid);
+            Assert.Equal(new[] { "MessageBoxForm:支付金额不足!" }, Settle(poor, 255, out paid, "50", "30"));
+            Assert.Empty(Settle(poor, 255, out paid, "50", "40"));                        // 联合
+            Assert.Equal("8:90:50|40|0|0|0|0|0|0", paid);
+        }
+
+        [Fact]
+        public void ChangeIsGivenFromCashOnlyWhenAllowed()
+        {
+            ModelMemCard walkIn = new MemCard().GetMemCardInfo("0");
+            string paid;
+            INTConfig.Order_AllowChangeMoney = true;
+            Assert.Empty(Settle(walkIn, 127, out paid, "", "100"));
+            Assert.Equal("2:90:0|100|0|0|0|0|0|10", paid);
+            Assert.Equal(new[] { "MessageBoxForm:找零金额不能大于现金金额!" }, Settle(walkIn, 127, out paid, "", "", "100"));
+
+            INTConfig.Order_AllowChangeMoney = false;
+            Assert.Equal(new[] { "MessageBoxForm:支付金额不能大于结算金额!" }, Settle(walkIn, 127, out paid, "", "100"));
+            Assert.Null(paid);
+        }
+
+        [Fact]
+        public void ThePayMaskHidesPayTypes()
+        {
+            ModelMemCard mem = Member("C1", 200m);
+            string paid;
+            Settle(new MemCard().GetMemCardInfo("0"), 127, out paid);                   // 散客: no balance
+            ConsumeBalance walkIn = (ConsumeBalance)shown.Last();
+            Assert.False(Ui.Field<TextBox>(walkIn, "textBox_Pay1").Visible);
+            Assert.True(Ui.Field<TextBox>(walkIn, "textBox_Pay2").Visible);
+            Assert.Equal("2:90:0|90|0|0|0|0|0|0", paid);
+
+            // ConsumePendingOrder's 0xFE: no 联合, so two pay types are refused
+            Assert.Equal(new[] { "MessageBoxForm:此次结算不能使用多种付款方式!" }, Settle(mem, 0xFE, out paid, "50", "40"));
+            Assert.Null(paid);
+        }
+
+        #endregion
+
+        [Fact]
+        public void TheTrialEditionSellsNothingOnceTheOrderLimitIsReached()
+        {
+            for (int i = 0; i < INTConfig.LimitOrderNum; i++)
+                FreshDatabase.Exec("insert into OrderLog (OrderCode, OrderType, CardID, State, CreateTime) values ('L" + i + "', 3, '0', 0, #2020/01/01#)");
+            ModelMemCard mem = Member("C1", 200m);
+            Goods("6901", 10m, 0);
+            string[] warned = { "WarmForm" };
+
+            ConsumeQuick quick = Open(new ConsumeQuick());
+            Invoke(quick, "searchMemberControl_EventMemberSelected", mem);
+            Ui.Field<TextBox>(quick, "TextBox_PointMoney1").Text = "100";
+            Assert.Equal(warned, Answer(() => Ui.Call(quick, "Button_PointExpense_Click")));
+            Assert.Equal(warned, SellGoods("C1", false, "6901"));
+
+            ModelGoods service = Goods("8001", 0m, 1);
+            TopUpCounts(mem, service, 3);
+            ConsumePayPerViewService count = Open(new ConsumePayPerViewService { CurrentCardID = "C1" });
+            Ui.Field<DataGridView>(count, "dataGridView_List").Rows[0].Cells["Column_Number"].Value = "1";
+            Assert.Equal(warned, Answer(() => Ui.Call(count, "btnOK_Click")));
+
+            Assert.Equal(200m, Reload("C1").Money);
+            Assert.Equal(10m, new Goods().GetModel("6901").Number);
+            Assert.Equal(3, OverCount(service, "C1"));
+            Assert.Equal(INTConfig.LimitOrderNum, FreshDatabase.Query("select * from OrderLog").Rows.Count);
+        }
+    }
+}
