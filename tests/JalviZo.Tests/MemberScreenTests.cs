@@ -435,12 +435,10 @@ namespace JalviZo.Tests
                     Member("C1", "13800000001", 88m, 7);
                     INTConfig.Face_MListField = "";
                     MemPrint print = new MemPrint();
-                    print.fieldsList.Add(new GridField("Money", "当前余额", false));
-                    print.fieldsList.Add(new GridField("Point", "当前积分", false));
                     Open(print);
                     CheckedListBox fields = Ui.Field<CheckedListBox>(print, "ListBox_Fields");
-                    Assert.Equal(2, fields.Items.Count);
-                    fields.SetItemChecked(0, true);                                          // 当前余额
+                    Assert.Equal(7, fields.Items.Count);                                     // the member columns
+                    fields.SetItemChecked(2, true);                                          // 当前余额
                     Ui.Call(print, "btnOK_Click");
 
                     Assert.Equal("|Money^1|", new INIFile().IniReadValue("config", "MemberVisibleField"));

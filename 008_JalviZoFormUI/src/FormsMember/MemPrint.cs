@@ -24,9 +24,9 @@ namespace JalviZo.FormUI.FormsMember
         private int resCount = 0;
         private int pageSize = 20;
 
-        private List<GridField> listFields = new List<GridField>();
+        private List<GridField> listFields { get { return fieldsList; } }
         /// <summary>
-        /// The opener must fill this before Load, because every field lookup reads it.
+        /// Filled on Load by BindFieldsList; every field lookup reads it.
         /// </summary>
         public List<GridField> fieldsList = new List<GridField>();
         private string showFields = "";
@@ -302,8 +302,8 @@ namespace JalviZo.FormUI.FormsMember
         }
 
         /// <summary>
-        /// Lookups search only fieldsList, which the opener fills. While it is empty, no configured
-        /// entry resolves, so no list items or extra grid columns appear.
+        /// Lookups search fieldsList, which BindFieldsList fills (as listFields) with the member
+        /// columns and the member custom fields.
         /// </summary>
         private GridField GetFieldGridModel(string field)
         {
