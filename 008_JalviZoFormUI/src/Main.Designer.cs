@@ -34,6 +34,7 @@ namespace JalviZo.FormUI
             this.toolStripMenuItem_FormRechargeMoney = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItem_MemBatchPayPerRecharge = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItem_MemPrint = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripMenuItem_Camera = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItem_Consume = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItem_ConsumeQuick = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItem_ConsumePayPerViewQuick = new System.Windows.Forms.ToolStripMenuItem();
@@ -85,7 +86,8 @@ namespace JalviZo.FormUI
             this.toolStripMenuItem_MemCardInfo,
             this.toolStripMenuItem_FormRechargeMoney,
             this.toolStripMenuItem_MemBatchPayPerRecharge,
-            this.toolStripMenuItem_MemPrint});
+            this.toolStripMenuItem_MemPrint,
+            this.toolStripMenuItem_Camera});
             this.toolStripMenuItem_Member.Name = "toolStripMenuItem_Member";
             this.toolStripMenuItem_Member.Size = new System.Drawing.Size(90, 21);
             this.toolStripMenuItem_Member.Text = "会员管理(&M)";
@@ -121,6 +123,14 @@ namespace JalviZo.FormUI
             this.toolStripMenuItem_MemPrint.Tag = "MemPrint";
             this.toolStripMenuItem_MemPrint.Text = "会员信息打印设置";
             this.toolStripMenuItem_MemPrint.Click += new System.EventHandler(this.MenuItem_Click);
+            // 
+            // toolStripMenuItem_Camera
+            // 
+            this.toolStripMenuItem_Camera.Name = "toolStripMenuItem_Camera";
+            this.toolStripMenuItem_Camera.Size = new System.Drawing.Size(180, 22);
+            this.toolStripMenuItem_Camera.Tag = "Camera";
+            this.toolStripMenuItem_Camera.Text = "会员拍照";
+            this.toolStripMenuItem_Camera.Click += new System.EventHandler(this.MenuItem_Click);
             // 
             // toolStripMenuItem_Consume
             // 
@@ -384,6 +394,7 @@ namespace JalviZo.FormUI
         private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_FormRechargeMoney;
         private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_MemBatchPayPerRecharge;
         private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_MemPrint;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_Camera;
         private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_Consume;
         private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_ConsumeQuick;
         private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem_ConsumePayPerViewQuick;

@@ -92,6 +92,12 @@ namespace JalviZo.FormUI
         }
         #endregion
 
+        private void camera_CameraPhotoSelected(string photo)
+        {
+            memInfo.Photo = photo;
+            new BLL.MemCard().Update(memInfo);
+        }
+
         #region 会员选择事件
         private void intSearchMember_EventMemberSelected(ModelMemCard selectedMemInfo)
         {
@@ -220,6 +226,15 @@ namespace JalviZo.FormUI
                     break;
                 case "MemPrint":
                     new MemPrint().ShowDialog(this);
+                    break;
+                case "Camera":
+                    // 给选择的会员拍照, 相片路径存入会员资料
+                    if (CheckMemInfo())
+                    {
+                        Camera camera = new Camera();
+                        camera.CameraPhotoSelected += new CameraPhotoSelectedHandler(camera_CameraPhotoSelected);
+                        camera.ShowDialog(this);
+                    }
                     break;
                 case "ConsumeQuick":
                     new ConsumeQuick(memInfo).ShowDialog(this);
