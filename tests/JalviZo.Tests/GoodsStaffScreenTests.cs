@@ -85,7 +85,7 @@ namespace JalviZo.Tests
             FieldInfo buttons = box.GetType().GetField("msgbox_buttons", BindingFlags.Instance | BindingFlags.NonPublic);
             if (buttons == null || !buttons.GetValue(box).ToString().StartsWith("YesNo"))
                 return false;
-            Invoke(box, "YesClick", box, EventArgs.Empty);
+            Ui.Invoke(box, "YesClick", box, EventArgs.Empty);
             return true;
         }
 
@@ -101,10 +101,6 @@ namespace JalviZo.Tests
             Drive(() => item.PerformClick(), answer);
         }
 
-        private static void Invoke(object form, string method, params object[] args)
-        {
-            form.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(form, args);
-        }
 
         /// <summary>What the FastReport stand-in showed for the template (Rdlc/name.txt beside it).</summary>
         private static string Printed(string template)
@@ -179,7 +175,7 @@ namespace JalviZo.Tests
                 if (f is SelectGoodsStock)
                 {
                     DataGridView list = Ui.Field<DataGridView>(f, "dataGridView_List");
-                    Invoke(f, "dataGridView_List_CellDoubleClick", list, new DataGridViewCellEventArgs(0, list.Rows.Cast<DataGridViewRow>()
+                    Ui.Invoke(f, "dataGridView_List_CellDoubleClick", list, new DataGridViewCellEventArgs(0, list.Rows.Cast<DataGridViewRow>()
                         .First(r => r.Cells["ColumnGoodsCode"].Value.ToString() == "G02").Index));
                     return true;
                 }

@@ -88,10 +88,6 @@ namespace JalviZo.Tests
             return form;
         }
 
-        private static object Invoke(object form, string method, params object[] args)
-        {
-            return form.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(form, args);
-        }
 
         /// <summary>
         /// Runs the action; each window it shows (not open before) is handed to answer once, or
@@ -334,7 +330,7 @@ namespace JalviZo.Tests
             Open(count);
 
             Assert.Equal(new[] { "RechargeCountSelect" },
-                Run(() => Invoke(count, "linkLabel_LinkClicked", Ui.Field<LinkLabel>(count, "linkLabel_Count_Add"), null), CountLine(service, 10, 300m)));
+                Run(() => Ui.Invoke(count, "linkLabel_LinkClicked", Ui.Field<LinkLabel>(count, "linkLabel_Count_Add"), null), CountLine(service, 10, 300m)));
             Assert.Equal("￥300.00", Ui.Field<Label>(count, "label_AllMoney").Text);
             Assert.Equal(new[] { "ConsumeBalance", "MessageBoxForm" }, Run(() => Ui.Call(count, "button_Save_Click"), Pay));
 
@@ -409,7 +405,7 @@ namespace JalviZo.Tests
             batch.MemListRefresh += () => refreshed = true;
             Open(batch);
 
-            Run(() => Invoke(batch, "linkLabel_LinkClicked", Ui.Field<LinkLabel>(batch, "linkLabel_Count_Add"), null), CountLine(service, 5, 100m));
+            Run(() => Ui.Invoke(batch, "linkLabel_LinkClicked", Ui.Field<LinkLabel>(batch, "linkLabel_Count_Add"), null), CountLine(service, 5, 100m));
             Run(() => Ui.Call(batch, "button_saveTemp_Click"), f => f is JalviZo.FormUI.FormsOther.FormStateDiagram);   // closed when the work is done
 
             Assert.True(refreshed);

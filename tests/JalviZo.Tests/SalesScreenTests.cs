@@ -83,10 +83,6 @@ namespace JalviZo.Tests
             return form;
         }
 
-        private static object Invoke(object form, string method, params object[] args)
-        {
-            return form.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(form, args);
-        }
 
         /// <summary>
         /// Runs the action and answers the windows it opens: a window named in answers (its type
@@ -172,7 +168,7 @@ namespace JalviZo.Tests
             foreach (string code in codes)
             {
                 Ui.Field<TextBox>(form, "txtGoodsCode").Text = code;
-                Invoke(form, "txtGoodsCode_KeyPress", form, new KeyPressEventArgs('\r'));
+                Ui.Invoke(form, "txtGoodsCode_KeyPress", form, new KeyPressEventArgs('\r'));
             }
             return Answer(() => Ui.Call(form, pending ? "btnPending_Click" : "btnSettle_Click"), Pay());
         }
@@ -184,7 +180,7 @@ namespace JalviZo.Tests
         {
             ModelMemCard mem = Member("C1", 200m);
             ConsumeQuick form = Open(new ConsumeQuick());
-            Invoke(form, "searchMemberControl_EventMemberSelected", mem);
+            Ui.Invoke(form, "searchMemberControl_EventMemberSelected", mem);
             Ui.Field<TextBox>(form, "TextBox_PointMoney1").Text = "100";      // 9 折 90, 9 分
             Assert.Equal("9", Ui.Field<TextBox>(form, "TextBox_PointPoint").Text);
             Assert.Equal(new[] { "ConsumeBalance", "MessageBoxForm:操作成功." }, Answer(() => Ui.Call(form, "Button_PointExpense_Click"), Pay()));
@@ -231,11 +227,11 @@ namespace JalviZo.Tests
             Member("C1", 200m);
             ConsumeTime form = Open(new ConsumeTime());
             DataGridView list = Ui.Field<DataGridView>(form, "dataGridView_List");
-            Assert.Equal(new[] { "MessageBoxForm:进场成功!计时开始!" }, Answer(() => Invoke(form, "searchMemberControl_EventMemberSelected", Reload("C1"))));
+            Assert.Equal(new[] { "MessageBoxForm:进场成功!计时开始!" }, Answer(() => Ui.Invoke(form, "searchMemberControl_EventMemberSelected", Reload("C1"))));
             DataRow timing = (DataRow)Assert.Single(FreshDatabase.Query("select * from OrderTime where CardID='C1'").Rows);
             Assert.Equal("0", timing["State"].ToString());
 
-            Assert.Equal(new[] { "MessageBoxForm:已结束消费!" }, Answer(() => Invoke(form, "dataGridView_List_CellClick_1", list, new DataGridViewCellEventArgs(7, 0))));
+            Assert.Equal(new[] { "MessageBoxForm:已结束消费!" }, Answer(() => Ui.Invoke(form, "dataGridView_List_CellClick_1", list, new DataGridViewCellEventArgs(7, 0))));
             Assert.NotEqual("", list.Rows[0].Cells[5].Value.ToString());
 
             Ui.Field<TextBox>(form, "textBox_ConsumeMoney").Text = "100";
@@ -278,16 +274,16 @@ namespace JalviZo.Tests
             TopUpCounts(Member("C1", 200m), service, 10);
             ConsumePayPerViewQuick form = Open(new ConsumePayPerViewQuick());
             Ui.Field<TextBox>(form, "txtGoodsCode").Text = "8001";
-            Invoke(form, "txtGoodsCode_KeyPress", form, new KeyPressEventArgs('\r'));
+            Ui.Invoke(form, "txtGoodsCode_KeyPress", form, new KeyPressEventArgs('\r'));
 
-            Assert.Empty(Answer(() => Invoke(form, "searchMemberControl_EventMemberSelected", Reload("C1"))));
+            Assert.Empty(Answer(() => Ui.Invoke(form, "searchMemberControl_EventMemberSelected", Reload("C1"))));
             Assert.Equal(9, OverCount(service, "C1"));
             Assert.Equal((int)OrderType.PayPerView, Convert.ToInt32(OneOrder("CardID='C1'")["OrderType"]));
             Assert.Equal(200m, Reload("C1").Money);
 
             // the same card again: asked, and 否 takes nothing
             Assert.Equal(new[] { "MessageBoxForm:会员已经刷过卡,是否继续!" },
-                Answer(() => Invoke(form, "searchMemberControl_EventMemberSelected", Reload("C1")), Reply("会员已经刷过卡,是否继续!", DialogResult.No)));
+                Answer(() => Ui.Invoke(form, "searchMemberControl_EventMemberSelected", Reload("C1")), Reply("会员已经刷过卡,是否继续!", DialogResult.No)));
             Assert.Equal(9, OverCount(service, "C1"));
         }
 
@@ -319,15 +315,15 @@ namespace JalviZo.Tests
         private ConsumePendingOrder PendingList(string cardID)
         {
             ConsumePendingOrder form = Open(new ConsumePendingOrder());
-            Invoke(form, "searchMemberControl_EventMemberSelected", Reload(cardID));
+            Ui.Invoke(form, "searchMemberControl_EventMemberSelected", Reload(cardID));
             DataGridView list = Ui.Field<DataGridView>(form, "dataGridView_OrderList");
-            Invoke(form, "dataGridView_OrderList_CellMouseClick", list, new DataGridViewCellMouseEventArgs(1, 0, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
+            Ui.Invoke(form, "dataGridView_OrderList_CellMouseClick", list, new DataGridViewCellMouseEventArgs(1, 0, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
             return form;
         }
 
         private static List<string> Menu(ConsumePendingOrder form, string item, params KeyValuePair<string, Action<Form>>[] answers)
         {
-            return Answer(() => Invoke(form, "ToolStripMenuItem_Click", new ToolStripMenuItem(item), EventArgs.Empty), answers);
+            return Answer(() => Ui.Invoke(form, "ToolStripMenuItem_Click", new ToolStripMenuItem(item), EventArgs.Empty), answers);
         }
 
         [Fact]
@@ -381,7 +377,7 @@ namespace JalviZo.Tests
             Assert.Equal(new[] { "ConsumeProduct", "MessageBoxForm:挂单成功!" }, Menu(form, "修改此会员挂单订单", On("ConsumeProduct", f =>
             {
                 Ui.Field<TextBox>(f, "txtGoodsCode").Text = "6902";
-                Invoke(f, "txtGoodsCode_KeyPress", f, new KeyPressEventArgs('\r'));
+                Ui.Invoke(f, "txtGoodsCode_KeyPress", f, new KeyPressEventArgs('\r'));
                 Ui.Call(f, "btnPending_Click");
             })));
             ModelOrderLog order = new OrderLog().GetModelFull(OneOrder("CardID='C1'")["OrderCode"].ToString());
@@ -409,7 +405,7 @@ namespace JalviZo.Tests
                 typeof(ConsumePendingOrder).GetField("dgvExport", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, Ui.Field<DataGridView>(form, "dataGridView_OrderList"));
                 typeof(ConsumePendingOrder).GetField("fileExportPath", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, file);
                 Ui.Field<System.ComponentModel.BackgroundWorker>(form, "bgWorkerExportExcel").WorkerReportsProgress = true;
-                Assert.Single(Answer(() => Invoke(form, "ExportExcel", form, new System.ComponentModel.DoWorkEventArgs(null)),
+                Assert.Single(Answer(() => Ui.Invoke(form, "ExportExcel", form, new System.ComponentModel.DoWorkEventArgs(null)),
                     On("MessageBoxForm:" + string.Format("导出Excel到'{0}'成功,是否立刻打开这个文件?", file), f => f.DialogResult = DialogResult.Cancel)));
 
                 using (FileStream stream = File.OpenRead(file))
@@ -446,11 +442,11 @@ namespace JalviZo.Tests
             Goods("6901", 10m, 0);
             SellGoods("C1", false, "6901", "6901", "6901");    // 54 元, 5 分
             FormsReturn form = ReturnList("C1");
-            Invoke(form, "contextMenuStrip_OrderList_Click", Ui.Field<ToolStripMenuItem>(form, "ToolStripMenuItem_CancelGoods"), EventArgs.Empty);
+            Ui.Invoke(form, "contextMenuStrip_OrderList_Click", Ui.Field<ToolStripMenuItem>(form, "ToolStripMenuItem_CancelGoods"), EventArgs.Empty);
             DataGridView detail = Ui.Field<DataGridView>(form, "dataGridViewRetrunDetail");
             detail.Rows[0].Selected = true;
             detail.Rows[0].Cells[7].Value = "2";
-            Invoke(form, "dataGridViewRetrunDetail_CellEndEdit", detail, new DataGridViewCellEventArgs(7, 0));
+            Ui.Invoke(form, "dataGridViewRetrunDetail_CellEndEdit", detail, new DataGridViewCellEventArgs(7, 0));
             Assert.Equal("-3", Ui.Field<TextBox>(form, "textBox_Point").Text);
 
             Assert.Equal(new[] { "ConsumeBalance", "MessageBoxForm:退货成功" }, Answer(() => Ui.Call(form, "Button_Save_Click"), Pay()));
@@ -470,7 +466,7 @@ namespace JalviZo.Tests
             SellGoods("C1", false, "6901", "6901", "6901");
             FormsReturn form = ReturnList("C1");
             Assert.Equal(new[] { "MessageBoxForm:你真的要将此单全部退货吗？", "ConsumeBalance", "MessageBoxForm:退货成功" },
-                Answer(() => Invoke(form, "contextMenuStrip_OrderList_Click", Ui.Field<ToolStripMenuItem>(form, "ToolStripMenuItemAll"), EventArgs.Empty),
+                Answer(() => Ui.Invoke(form, "contextMenuStrip_OrderList_Click", Ui.Field<ToolStripMenuItem>(form, "ToolStripMenuItemAll"), EventArgs.Empty),
                     Reply("你真的要将此单全部退货吗？", DialogResult.Yes), Pay()));
 
             ModelMemCard mem = Reload("C1");
@@ -487,7 +483,7 @@ namespace JalviZo.Tests
         {
             ModelMemCard mem = Member("C1", 200m);
             ValueCard4Charge form = Open(new ValueCard4Charge());
-            Invoke(form, "searchMemberControl_EventMemberSelected", mem);
+            Ui.Invoke(form, "searchMemberControl_EventMemberSelected", mem);
             Ui.Field<TextBox>(form, "TextBox_Money").Text = "300";
             Assert.Equal(new[] { "MessageBoxForm:对不起!该会员余额不足!" }, Answer(() => Ui.Call(form, "Button_Save_Click")));
 
@@ -506,7 +502,7 @@ namespace JalviZo.Tests
             FreshDatabase.Exec("update MemCard set [Password]='123' where CardID='C1'");
             INTConfig.Member_EnablePassword = true;
             ConsumeQuick form = Open(new ConsumeQuick());
-            Invoke(form, "searchMemberControl_EventMemberSelected", mem);
+            Ui.Invoke(form, "searchMemberControl_EventMemberSelected", mem);
             Func<string, bool, KeyValuePair<string, Action<Form>>> password = (text, close) => On("PasswordConfirm", f =>
             {
                 Ui.Field<TextBox>(f, "textBox_Password").Text = text;
@@ -602,7 +598,7 @@ namespace JalviZo.Tests
             string[] warned = { "WarmForm" };
 
             ConsumeQuick quick = Open(new ConsumeQuick());
-            Invoke(quick, "searchMemberControl_EventMemberSelected", mem);
+            Ui.Invoke(quick, "searchMemberControl_EventMemberSelected", mem);
             Ui.Field<TextBox>(quick, "TextBox_PointMoney1").Text = "100";
             Assert.Equal(warned, Answer(() => Ui.Call(quick, "Button_PointExpense_Click")));
             Assert.Equal(warned, SellGoods("C1", false, "6901"));

@@ -17,10 +17,14 @@ namespace JalviZo.Tests
             return (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
         }
 
+        public static object Invoke(object form, string method, params object[] args)
+        {
+            return form.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(form, args);
+        }
+
         public static void Call(object form, string handler)
         {
-            form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
-                .Invoke(form, new object[] { form, EventArgs.Empty });
+            Invoke(form, handler, form, EventArgs.Empty);
         }
 
         /// <summary>Runs the action; returns the type names of the windows it showed (message boxes
