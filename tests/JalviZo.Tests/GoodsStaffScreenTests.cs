@@ -44,39 +44,12 @@ namespace JalviZo.Tests
         #region 窗口驱动
 
         /// <summary>
-        /// Runs the action; each window that comes up is handed once to answer (after the timer tick,
-        /// so a dialog it opens gets answered too); a window answer returns false for is closed; a
-        /// message box is answered Yes where it asks. Returns the type names of the windows shown.
+        /// Runs the action; each window that comes up is handed once to answer; a message box is
+        /// answered Yes where it asks; any other is closed. Returns the type names of the windows shown.
         /// </summary>
         private static List<string> Drive(Action action, Func<Form, bool> answer)
         {
-            List<string> shown = new List<string>();
-            List<Form> seen = Application.OpenForms.Cast<Form>().ToList();
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += delegate
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && !seen.Contains(f)).ToList())
-                {
-                    seen.Add(f);
-                    shown.Add(f.GetType().Name);
-                    Form form = f;
-                    form.BeginInvoke(new MethodInvoker(delegate
-                    {
-                        if (!answer(form) && !Yes(form))
-                            form.Close();
-                    }));
-                }
-            };
-            timer.Start();
-            try
-            {
-                action();
-            }
-            finally
-            {
-                timer.Dispose();
-            }
-            return shown;
+            return Ui.Windows(action, f => answer(f) || Yes(f));
         }
 
         /// <summary>Mono's message box: its Yes button's handler, where it has one.</summary>

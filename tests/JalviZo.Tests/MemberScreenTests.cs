@@ -90,51 +90,12 @@ namespace JalviZo.Tests
 
 
         /// <summary>
-        /// Runs the action; each window it shows (not open before) is handed to answer once, or
-        /// closed when answer leaves it (returns false). Returns the type names of those windows.
+        /// Runs the action; each window it shows is handed to answer once, or closed when answer
+        /// leaves it (returns false). Returns the type names of those windows.
         /// </summary>
         private static List<string> Run(Action action, Func<Form, bool> answer = null)
         {
-            List<string> shown = new List<string>();
-            HashSet<Form> seen = new HashSet<Form>(Application.OpenForms.Cast<Form>());
-            Exception failed = null;
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += delegate
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && !seen.Contains(f)).ToList())
-                {
-                    seen.Add(f);
-                    shown.Add(f.GetType().Name);
-                    // The answer runs posted, not in the tick: Mono fires no tick of a timer
-                    // while its last one runs, and an answer may open further dialogs.
-                    Form form = f;
-                    form.BeginInvoke((MethodInvoker)delegate
-                    {
-                        try
-                        {
-                            if (answer == null || !answer(form))
-                                form.Close();
-                        }
-                        catch (Exception e)
-                        {
-                            failed = failed ?? e;
-                            form.Close();
-                        }
-                    });
-                }
-            };
-            timer.Start();
-            try
-            {
-                action();
-            }
-            finally
-            {
-                timer.Dispose();
-            }
-            if (failed != null)
-                throw new InvalidOperationException("answering a window failed", failed);
-            return shown;
+            return Ui.Windows(action, answer);
         }
 
         /// <summary>

@@ -91,41 +91,20 @@ namespace JalviZo.Tests
         /// </summary>
         private static List<string> Answer(Action action, params KeyValuePair<string, Action<Form>>[] answers)
         {
-            List<string> names = new List<string>();
-            HashSet<Form> seen = new HashSet<Form>(Application.OpenForms.Cast<Form>());
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += delegate
+            return Ui.Shown(action, f =>
             {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && !seen.Contains(f)).ToList())
-                {
-                    seen.Add(f);
-                    string name = f.GetType().Name;
-                    FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-                    if (text != null)
-                        name += ":" + text.GetValue(f);
-                    names.Add(name);
-                    Action<Form> answer = answers.Where(a => name == a.Key).Select(a => a.Value).FirstOrDefault();
-                    // Answered later from the message loop, so a window the answer opens is seen too.
-                    Form target = f;
-                    f.BeginInvoke((MethodInvoker)delegate
-                    {
-                        if (answer != null)
-                            answer(target);
-                        else
-                            target.Close();
-                    });
-                }
-            };
-            timer.Start();
-            try
-            {
-                action();
-            }
-            finally
-            {
-                timer.Dispose();
-            }
-            return names;
+                Action<Form> answer = answers.Where(a => Name(f) == a.Key).Select(a => a.Value).FirstOrDefault();
+                if (answer == null)
+                    return false;
+                answer(f);
+                return true;
+            }).Select(Name).ToList();
+        }
+
+        private static string Name(Form f)
+        {
+            FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+            return f.GetType().Name + (text == null ? "" : ":" + text.GetValue(f));
         }
 
         private static KeyValuePair<string, Action<Form>> On(string name, Action<Form> answer)

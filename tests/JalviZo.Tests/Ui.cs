@@ -27,18 +27,38 @@ namespace JalviZo.Tests
             Invoke(form, handler, form, EventArgs.Empty);
         }
 
-        /// <summary>Runs the action; returns the type names of the windows it showed (message boxes
-        /// are MessageBoxForm), closing each.</summary>
-        public static List<string> Windows(Action action)
+        /// <summary>
+        /// Runs the action; each window it shows (not open before) is handed once to answer, posted
+        /// from the message loop (Mono fires no tick of a timer while its last one runs, and an
+        /// answer may open further windows); one that answer leaves (returns false) is closed. An
+        /// answer's exception is thrown after the action. Returns the windows in the order they came up.
+        /// </summary>
+        public static List<Form> Shown(Action action, Func<Form, bool> answer)
         {
-            List<string> shown = new List<string>();
+            List<Form> shown = new List<Form>();
+            List<Form> seen = Application.OpenForms.Cast<Form>().ToList();
+            Exception failed = null;
             Timer timer = new Timer { Interval = 50 };
             timer.Tick += delegate
             {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList())
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && !seen.Contains(f)).ToList())
                 {
-                    shown.Add(f.GetType().Name);
-                    f.Close();
+                    seen.Add(f);
+                    shown.Add(f);
+                    Form form = f;
+                    form.BeginInvoke((MethodInvoker)delegate
+                    {
+                        try
+                        {
+                            if (answer == null || !answer(form))
+                                form.Close();
+                        }
+                        catch (Exception e)
+                        {
+                            failed = failed ?? e;
+                            form.Close();
+                        }
+                    });
                 }
             };
             timer.Start();
@@ -50,7 +70,15 @@ namespace JalviZo.Tests
             {
                 timer.Dispose();
             }
+            if (failed != null)
+                throw new InvalidOperationException("answering a window failed", failed);
             return shown;
+        }
+
+        /// <summary>As Shown; returns the type names (message boxes are MessageBoxForm).</summary>
+        public static List<string> Windows(Action action, Func<Form, bool> answer = null)
+        {
+            return Shown(action, answer).Select(f => f.GetType().Name).ToList();
         }
     }
 }
