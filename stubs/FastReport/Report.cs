@@ -41,11 +41,6 @@ namespace FastReport
         /// </summary>
         public void Load(string fileName)
         {
-            // 测试宿主中 Application.StartupPath 是宿主程序的目录: 模板不在那里时用本程序目录下的 Rdlc
-            if (!File.Exists(fileName) && File.Exists(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Rdlc", Path.GetFileName(fileName))))
-            {
-                fileName = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Rdlc", Path.GetFileName(fileName));
-            }
             this.fileName = fileName;
             template = new XmlDocument();
             template.Load(fileName);

@@ -27,6 +27,7 @@ namespace JalviZo.Tests
     {
         private readonly FreshDatabase db = new FreshDatabase();
         private readonly bool printCom = INTConfig.Print_Com;
+        private readonly IDisposable programFolder = Ui.InProgramFolder();      // the screens print Rdlc\*.frx from there
 
         public GoodsStaffScreenTests()
         {
@@ -38,6 +39,7 @@ namespace JalviZo.Tests
         {
             INTConfig.CurrentMaster = null;
             INTConfig.Print_Com = printCom;
+            programFolder.Dispose();
             db.Dispose();
         }
 

@@ -138,32 +138,6 @@ namespace JalviZo.Tests
             return Run(() => search.CardInputKeyDown());
         }
 
-        [DllImport("__Internal")]
-        private static extern int mono_runtime_set_main_args(int argc, string[] argv);
-
-        /// <summary>
-        /// Runs the action as in the program's folder: the screens find their files (Rdlc\MemShow.frx,
-        /// UserFace\) under Application.StartupPath, the folder of the command line's first argument,
-        /// which under the test host is the test host's. For the action it names JalviZo.FormUI.exe in
-        /// the test output, as when the program runs (Mono: the runtime's main args).
-        /// </summary>
-        private static void InProgramFolder(Action action)
-        {
-            string[] args = Environment.GetCommandLineArgs();
-            string[] program = (string[])args.Clone();
-            program[0] = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "JalviZo.FormUI.exe");
-            mono_runtime_set_main_args(program.Length, program);
-            try
-            {
-                Assert.Equal(AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/'), Application.StartupPath);
-                action();
-            }
-            finally
-            {
-                mono_runtime_set_main_args(args.Length, args);
-            }
-        }
-
         private static string CardOf(Form f)
         {
             foreach (string name in new[] { "memInfo", "MemInfo", "CurrentCardID" })
@@ -382,7 +356,7 @@ namespace JalviZo.Tests
         [Fact]
         public void MemPrintSavesTheChosenColumnsAndWritesThemIntoTheTemplate()
         {
-            InProgramFolder(() =>
+            using (Ui.InProgramFolder())
             {
                 string ini = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "JalviZo.ini");
                 string frx = Path.Combine(Application.StartupPath, "Rdlc", "MemShow.frx");
@@ -419,13 +393,13 @@ namespace JalviZo.Tests
                     File.Delete(Path.ChangeExtension(frx, ".txt"));
                     INTConfig.Face_MListField = shown;
                 }
-            });
+            }
         }
 
         [Fact]
         public void CameraSavesThePhotoUnderUserFaceAndTheMemberShowsIt()
         {
-            InProgramFolder(() =>
+            using (Ui.InProgramFolder())
             {
                 string photo = null;
                 Camera camera = new Camera();
@@ -453,7 +427,7 @@ namespace JalviZo.Tests
                 {
                     File.Delete(file);
                 }
-            });
+            }
         }
     }
 }

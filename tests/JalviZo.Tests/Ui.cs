@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
 namespace JalviZo.Tests
@@ -15,6 +17,40 @@ namespace JalviZo.Tests
         public static T Field<T>(object form, string name)
         {
             return (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
+        }
+
+        [DllImport("__Internal")]
+        private static extern int mono_runtime_set_main_args(int argc, string[] argv);
+
+        /// <summary>
+        /// Until disposed, the test runs as in the program's folder: the screens find their files
+        /// (Rdlc\*.frx, UserFace\) under Application.StartupPath, the folder of the command line's
+        /// first argument, which under the test host is the test host's. It names JalviZo.FormUI.exe
+        /// in the test output, as when the program runs (Mono: the runtime's main args).
+        /// </summary>
+        public static IDisposable InProgramFolder()
+        {
+            string[] args = Environment.GetCommandLineArgs();
+            string[] program = (string[])args.Clone();
+            program[0] = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "JalviZo.FormUI.exe");
+            mono_runtime_set_main_args(program.Length, program);
+            Xunit.Assert.Equal(AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/'), Application.StartupPath);
+            return new Undo(() => mono_runtime_set_main_args(args.Length, args));
+        }
+
+        private class Undo : IDisposable
+        {
+            private readonly Action undo;
+
+            public Undo(Action undo)
+            {
+                this.undo = undo;
+            }
+
+            public void Dispose()
+            {
+                undo();
+            }
         }
 
         public static object Invoke(object form, string method, params object[] args)
