@@ -222,10 +222,19 @@ namespace JalviZo.Tests
             DataGridView grid = Ui.Field<DataGridView>(screen, "DataGridViewCheckNumber");
             Assert.Equal(2, grid.Rows.Count);                       // 产品 and its goods
 
-            Ui.Field<TextBox>(screen, "TextBoxProductCodeOrName").Text = "G02";
+            TextBox codeOrName = Ui.Field<TextBox>(screen, "TextBoxProductCodeOrName");
+            codeOrName.Text = "G02";
             Drive(() => Ui.Call(screen, "intButtonSeach_Click"), f => false);
             Assert.Equal("G02", Assert.Single(grid.Rows.Cast<DataGridViewRow>()).Cells["GoodsCode"].Value);
-            grid.Rows[0].Cells["ChangeNumber"].Value = "3";
+            codeOrName.Text = "G0";
+            Drive(() => Ui.Call(screen, "intButtonSeach_Click"), f => false);
+
+            // down the list as the operator goes: G01's level opened and left empty (Mono keeps ""), 3 typed for G02
+            Func<string, int> row = code => grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["GoodsCode"].Value.ToString() == code).Index;
+            grid.CurrentCell = grid["ChangeNumber", row("G01")];
+            grid.CurrentCell = grid["ChangeNumber", row("G02")];
+            grid.EditingControl.Text = "3";
+            grid.EndEdit();
             Assert.Equal(new[] { "MessageBoxForm" }, Drive(() => Ui.Call(screen, "intButtonAll_Click"), f => false));   // 设置成功！
             Assert.Equal(3m, new Goods().GetModel("G02").WarningNumber);
             Assert.Equal(0m, new Goods().GetModel("G01").WarningNumber);

@@ -222,6 +222,7 @@ namespace JalviZo.Tests
             Ui.Field<TextBox>(recharge, "textBox_Money").Text = "250";
             Assert.Equal("￥40.00", Ui.Field<Label>(recharge, "labelGiveMoney").Text);        // 2 x 20
             Assert.Equal(new[] { "ConsumeBalance", "MessageBoxForm" }, Run(() => Ui.Call(recharge, "button_Save_Click"), Pay));
+            Assert.True(recharge.IsDisposed);                                               // closed with the pay window: no second top-up
 
             Assert.Equal(390m, Reload(mem).Money);
             DataRow row = FreshDatabase.Query("SELECT * FROM RechargeLog WHERE CardID='C1'").Rows.Cast<DataRow>().Single();
@@ -268,6 +269,7 @@ namespace JalviZo.Tests
                 Run(() => Ui.Invoke(count, "linkLabel_LinkClicked", Ui.Field<LinkLabel>(count, "linkLabel_Count_Add"), null), CountLine(service, 10, 300m)));
             Assert.Equal("￥300.00", Ui.Field<Label>(count, "label_AllMoney").Text);
             Assert.Equal(new[] { "ConsumeBalance", "MessageBoxForm" }, Run(() => Ui.Call(count, "button_Save_Click"), Pay));
+            Assert.True(count.IsDisposed);
 
             mem = Reload(mem);
             Assert.Equal(10, mem.OverCount);

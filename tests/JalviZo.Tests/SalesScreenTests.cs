@@ -8,6 +8,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using JalviZo.BLL;
 using JalviZo.Common;
+using JalviZo.FormUI;
 using JalviZo.FormUI.Class;
 using JalviZo.FormUI.FormsConsume;
 using JalviZo.Model;
@@ -155,6 +156,43 @@ namespace JalviZo.Tests
         #endregion
 
         [Fact]
+        public void TheCardReadInTheICCardWindowFindsTheMemberInTheSaleScreen()
+        {
+            Member("C1", 200m);
+            ICCardType reader = INTConfig.Sys_UseICCard;
+            INTConfig.Sys_UseICCard = (ICCardType)1;
+            Main main = new Main();
+            ConsumeQuick form = Open(new ConsumeQuick());
+            MethodInfo activated = typeof(FormKeyShortcutSkin).GetMethod("BaseForm_Activated", BindingFlags.Instance | BindingFlags.NonPublic);
+            try
+            {
+                // Main held the keys; under Mono it is not deactivated when the sale screen comes up
+                activated.Invoke(main, new object[] { main, EventArgs.Empty });
+                activated.Invoke(form, new object[] { form, EventArgs.Empty });
+                object keys = Activator.CreateInstance(typeof(HotKey).GetNestedType("HotKeyFilter", BindingFlags.NonPublic), true);
+                Form card = null;
+                Answer(() =>
+                {
+                    keys.GetType().GetMethod("PreFilterMessage").Invoke(keys, new object[] { Message.Create(form.Handle, 0x100, (IntPtr)Keys.F2, IntPtr.Zero) });
+                    Application.DoEvents();
+                }, On("ICCardMgr", f =>
+                {
+                    card = f;
+                    Ui.Field<TextBox>(f, "textBox_CardID").Text = "C1";
+                    Ui.Call(f, "button_OK_Click");
+                }));
+                Assert.Equal("C1", Ui.Field<ModelMemCard>(form, "memInfo").CardID);
+                Assert.False(card.Visible);
+            }
+            finally
+            {
+                typeof(FormKeyShortcutSkin).GetMethod("RemoveHotKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
+                main.Dispose();
+                INTConfig.Sys_UseICCard = reader;
+            }
+        }
+
+        [Fact]
         public void QuickSaleChargesAMembersBalanceWithPointsAndAWalkInPaysCashWithout()
         {
             ModelMemCard mem = Member("C1", 200m);
@@ -210,8 +248,16 @@ namespace JalviZo.Tests
             DataRow timing = (DataRow)Assert.Single(FreshDatabase.Query("select * from OrderTime where CardID='C1'").Rows);
             Assert.Equal("0", timing["State"].ToString());
 
-            Assert.Equal(new[] { "MessageBoxForm:已结束消费!" }, Answer(() => Ui.Invoke(form, "dataGridView_List_CellClick_1", list, new DataGridViewCellEventArgs(7, 0))));
-            Assert.NotEqual("", list.Rows[0].Cells[5].Value.ToString());
+            Member("C2", 0m);
+            Answer(() => Ui.Invoke(form, "searchMemberControl_EventMemberSelected", Reload("C2")));
+            Func<string, int> row = card => list.Rows.Cast<DataGridViewRow>().Single(r => r.Cells[2].Value.ToString() == card).Index;
+            list.CurrentCell = list[1, row("C2")];
+
+            // 结束计时 on C1's row while C2's is selected (Mono raises CellClick before it selects)
+            Assert.Equal(new[] { "MessageBoxForm:已结束消费!" }, Answer(() => Ui.Invoke(form, "dataGridView_List_CellClick_1", list, new DataGridViewCellEventArgs(7, row("C1")))));
+            Assert.NotEqual("", list.Rows[row("C1")].Cells[5].Value.ToString());
+            Assert.Equal("", list.Rows[row("C2")].Cells[5].Value.ToString());
+            list.CurrentCell = list[1, row("C1")];
 
             Ui.Field<TextBox>(form, "textBox_ConsumeMoney").Text = "100";
             Assert.Equal(new[] { "ConsumeBalance", "MessageBoxForm:操作成功." }, Answer(() => Ui.Call(form, "intButton1_Click"), Pay()));
@@ -222,7 +268,7 @@ namespace JalviZo.Tests
             DataRow order = OneOrder("CardID='C1'");
             Assert.Equal((int)OrderType.TimeConsume, Convert.ToInt32(order["OrderType"]));
             Assert.Equal(timing["OrderCode"].ToString(), order["OrderCode"].ToString());
-            Assert.Empty(FreshDatabase.Query("select * from OrderTime").Rows);
+            Assert.Equal("C2", Assert.Single(FreshDatabase.Query("select * from OrderTime").Rows.Cast<DataRow>())["CardID"]);
         }
 
         /// <summary>
@@ -502,19 +548,25 @@ namespace JalviZo.Tests
         #region 结算 (ConsumeBalance)
 
         /// <summary>
-        /// ConsumeBalance for 90 元 with the pay mask; the pay boxes filled, then 确定. Returns the
-        /// windows it showed; paid is the PayInfo handed to the screen, or null.
+        /// ConsumeBalance for 90 元 with the pay mask, shown as the screens show it; the pay boxes
+        /// filled, then 确定 (a refused payment is left by closing). Returns the windows it showed;
+        /// paid is the PayInfo handed to the screen, or null.
         /// </summary>
         private List<string> Settle(ModelMemCard mem, int payTypes, out string paid, params string[] boxes)
         {
             string payInfo = null;
-            ConsumeBalance form = Open(new ConsumeBalance(true, 90m, mem, payTypes));
+            ConsumeBalance form = new ConsumeBalance(true, 90m, mem, payTypes);
+            shown.Add(form);
             form.eventPayConfirm += (type, money, info) => payInfo = (int)type + ":" + money + ":" + info;
-            for (int i = 0; i < boxes.Length; i++)
-                Ui.Field<TextBox>(form, "textBox_Pay" + (i + 1)).Text = boxes[i];
-            List<string> names = Answer(() => Ui.Call(form, "button_OK_Click"));
+            List<string> names = Answer(() => form.ShowDialog(), On("ConsumeBalance", f =>
+            {
+                for (int i = 0; i < boxes.Length; i++)
+                    Ui.Field<TextBox>(f, "textBox_Pay" + (i + 1)).Text = boxes[i];
+                Ui.Call(f, "button_OK_Click");
+                f.Close();
+            }));
             paid = payInfo;
-            return names;
+            return names.Skip(1).ToList();
         }
 
         [Fact]
@@ -554,10 +606,10 @@ namespace JalviZo.Tests
         {
             ModelMemCard mem = Member("C1", 200m);
             string paid;
-            Settle(new MemCard().GetMemCardInfo("0"), 127, out paid);                   // 散客: no balance
-            ConsumeBalance walkIn = (ConsumeBalance)shown.Last();
+            ConsumeBalance walkIn = Open(new ConsumeBalance(true, 90m, new MemCard().GetMemCardInfo("0"), 127));   // 散客: no balance
             Assert.False(Ui.Field<TextBox>(walkIn, "textBox_Pay1").Visible);
             Assert.True(Ui.Field<TextBox>(walkIn, "textBox_Pay2").Visible);
+            Settle(new MemCard().GetMemCardInfo("0"), 127, out paid);
             Assert.Equal("2:90:0|90|0|0|0|0|0|0", paid);
 
             // ConsumePendingOrder's 0xFE: no 联合, so two pay types are refused

@@ -1,7 +1,11 @@
 using System;
+using System.ComponentModel;
+using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using JalviZo.FormUI;
 using JalviZo.FormUI.Class;
+using JalviZo.FormUI.FormsProduct;
 using Xunit;
 
 namespace JalviZo.Tests
@@ -60,6 +64,32 @@ namespace JalviZo.Tests
 
             INTConfig.CurrentMaster.MasterClass.Authority = ",Main,";
             Assert.Equal(new[] { "Logon" }, Ui.Windows(() => screen.ShowDialog()));
+        }
+
+        [Fact]
+        public void AClosedWindowFinalizedByTheCollectorLaysOutNoOtherWindow()
+        {
+            // Windows shown with ShowDialog are not disposed: the collector finalizes them
+            // (Dispose(false)) on its own thread. Mono took them off their owner there and laid the
+            // owner out, with fonts that may be finalized already, and the program ended.
+            Ui.Call(LogonWith("admin", "admin"), "button_Logon_Click");
+            using (Form main = new Form())
+            {
+                main.Show();
+                SupplierAdd dialog = new SupplierAdd();
+                dialog.Shown += delegate
+                {
+                    MessageBox.Show(dialog, "请输入供货商名称!");
+                    dialog.Close();
+                };
+                Form message = Ui.Shown(() => dialog.ShowDialog(main), f => f is SupplierAdd).Last();
+                int layouts = 0;
+                main.Layout += delegate { layouts++; };
+                dialog.Layout += delegate { layouts++; };
+                foreach (Form closed in new[] { message, dialog })
+                    typeof(Component).GetMethod("Dispose", BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(bool) }, null).Invoke(closed, new object[] { false });
+                Assert.Equal(0, layouts);
+            }
         }
 
         [Fact]

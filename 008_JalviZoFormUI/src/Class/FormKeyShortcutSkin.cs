@@ -213,6 +213,9 @@ namespace JalviZo.FormUI.Class
         /// <param name="e"></param>
         private void BaseForm_Activated(object sender, EventArgs e)
         {
+            // Mono 打开模态窗口时, 原窗口没有 Deactivate: 先移除原窗口的热键, 热键归激活的窗口
+            RemoveHotKey();
+
             // 锁定屏幕的热键
             AddHotKey(this.Handle, 1, HotKey.KeyModifiers.Ctrl, Keys.F12);
 
@@ -325,7 +328,7 @@ namespace JalviZo.FormUI.Class
                         ICCardMgr iccard = new ICCardMgr();
                         iccard.ICSwipingType = ICCardSwipingType.EnumIC;
                         iccard.ICCardReaded += new ICCardReadedHandler(iccard_ICCardReaded);
-                        iccard.Show();
+                        iccard.ShowDialog(this);
                     }
 
                     break;

@@ -16,7 +16,7 @@ namespace JalviZo.FormUI.FormsConsume
     /// The pay-type mask has one bit per OrderPayType n, 0x100 >> n: 0x80 余额 (members only),
     /// 0x40 现金 ... 0x02 微信, 0x01 联合. Change is given only from cash and only when
     /// Order_AllowChangeMoney is on; a balance payment may not exceed the member's balance.
-    /// eventPayConfirm gets the pay type, the amount settled and the PayInfo text.
+    /// eventPayConfirm gets the pay type, the amount settled and the PayInfo text, once the window has closed.
     /// </remarks>
     public partial class ConsumeBalance : FormKeyShortcutSkin
     {
@@ -50,6 +50,10 @@ namespace JalviZo.FormUI.FormsConsume
         /// 默认付款方式 (payBoxes 的下标)
         /// </summary>
         private int defaultPay;
+        /// <summary>
+        /// 确定结算后, 窗口关闭时通知 eventPayConfirm
+        /// </summary>
+        private MethodInvoker payConfirmed;
 
         public ConsumeBalance(bool isCC, decimal money, ModelMemCard memInfo, int payTypes)
         {
@@ -65,6 +69,24 @@ namespace JalviZo.FormUI.FormsConsume
         public ConsumeBalance(bool isCC, decimal money, ModelMemCard memInfo, ConsumePayType payTypes)
             : this(isCC, money, memInfo, (int)payTypes)
         {
+        }
+
+        /// <summary>
+        /// 显示结算窗口; 确定结算后, 窗口关闭了才通知 eventPayConfirm: Mono 不关闭另一个模态窗口下面的窗口,
+        /// 所以结算后自行关闭的窗口 (如充值) 须在本窗口关闭之后处理.
+        /// </summary>
+        public new void ShowDialog(IWin32Window owner)
+        {
+            base.ShowDialog(owner);
+            if (payConfirmed != null)
+            {
+                payConfirmed();
+            }
+        }
+
+        public new void ShowDialog()
+        {
+            ShowDialog(null);
         }
 
         /// <summary>
@@ -246,7 +268,7 @@ namespace JalviZo.FormUI.FormsConsume
             string payInfo = string.Join("|", pays) + "|" + change;
             if (eventPayConfirm != null)
             {
-                eventPayConfirm((OrderPayType)payType, due, payInfo);
+                payConfirmed = delegate { eventPayConfirm((OrderPayType)payType, due, payInfo); };
             }
             this.Close();
         }

@@ -670,6 +670,8 @@ namespace JalviZo.FormUI.FormsConsume
 		{
 			if (e.RowIndex != -1)
 			{
+				// Mono raises CellClick before it moves the selection: the clicked row is selected first.
+				dataGridView_List.CurrentCell = dataGridView_List[e.ColumnIndex, e.RowIndex];
 				if (e.ColumnIndex == 8)
 				{
 					// Deleting a timer cannot be undone, so it is confirmed first.

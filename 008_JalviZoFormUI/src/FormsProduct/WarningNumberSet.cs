@@ -143,9 +143,9 @@ namespace JalviZo.FormUI.FormsProduct
         {
             for (int i = 0; i < DataGridViewCheckNumber.RowCount; i++)
             {
-                // A null ChangeNumber means the row has no change, so only rows with an entry are
-                // saved.
-                if (DataGridViewCheckNumber.Rows[i].Cells["ChangeNumber"].Value != null)
+                // A null or empty ChangeNumber (Mono leaves "" in a cell that was edited and left
+                // empty) means the row has no change, so only rows with an entry are saved.
+                if (DataGridViewCheckNumber.Rows[i].Cells["ChangeNumber"].Value != null && DataGridViewCheckNumber.Rows[i].Cells["ChangeNumber"].Value.ToString() != "")
                 {
                     Goods goods = new Goods();
                     ModelGoods mgoods = goods.GetModel(DataGridViewCheckNumber.Rows[i].Cells["GoodsCode"].Value.ToString());

@@ -21,5 +21,18 @@ namespace JalviZo.Skin.Control
             this.btn_menu.Visible = false;
             this.Controls.Add(this.btn_menu);
         }
+
+        /// <summary>
+        /// 关闭时解除它拥有的窗体 (消息框、子窗体). 窗体多以 ShowDialog 显示而不释放, 由垃圾回收终结;
+        /// Mono 终结窗体时将它从 Owner 中移除, 在终结线程上重新布局 Owner, 而 Owner 的字体可能已被终结, 程序因此退出.
+        /// </summary>
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            base.OnFormClosed(e);
+            foreach (Form owned in this.OwnedForms)
+            {
+                owned.Owner = null;
+            }
+        }
     }
 }
