@@ -6,6 +6,8 @@ CREATE TABLE Rule (ID INTEGER PRIMARY KEY AUTOINCREMENT, ruleName VARCHAR(50), r
 CREATE TABLE RuleInfo (ID INTEGER PRIMARY KEY AUTOINCREMENT, start VARCHAR(20), stop VARCHAR(20), unit INTEGER DEFAULT 0, price DECIMAL(18,2) DEFAULT 0, ruleId INTEGER DEFAULT 0, sort INTEGER DEFAULT 0, createTime DATETIME)
 
 -- 商品类别: 新的根类别 1 产品, 3 服务 (WarningNumberSet 按 ID=1, ID=3 读取)
+-- 商品随其类别编号加 4
+UPDATE Goods SET ClassID=ClassID+4 WHERE ClassID IN (SELECT ID FROM GoodsClass)
 DELETE FROM GoodsClass
 INSERT INTO GoodsClass([ID],ClassName,ParentID) VALUES(1,'产品',0)
 INSERT INTO GoodsClass([ID],ClassName,ParentID) VALUES(3,'服务',0)

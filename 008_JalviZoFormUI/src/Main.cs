@@ -6,6 +6,7 @@ using JalviZo.FormUI.Class;
 using JalviZo.FormUI.FormsConsume;
 using JalviZo.FormUI.FormsMember;
 using JalviZo.FormUI.FormsOther;
+using JalviZo.FormUI.FormsPresents;
 using JalviZo.FormUI.FormsProduct;
 using JalviZo.FormUI.FormsSetup;
 using JalviZo.FormUI.Report;
@@ -128,19 +129,24 @@ namespace JalviZo.FormUI
         {
             flowLayoutPanel_Shortcut.Controls.Clear();
             string shortcutFunction = INTConfig.CurrentMaster.ShortcutFunction ?? "";
-            foreach (string id in shortcutFunction.Split('|'))
+            // 不在菜单上的窗口, 按钮文字取快捷功能设置中复选框的文字
+            using (CustomFunction ticks = new CustomFunction())
             {
-                ToolStripItem item = GetMenuItem(GetShortcutForm(id));
-                if (item == null)
+                foreach (string id in shortcutFunction.Split('|'))
                 {
-                    continue;
+                    string formName = GetShortcutForm(id);
+                    if (formName == "")
+                    {
+                        continue;
+                    }
+                    ToolStripItem item = GetMenuItem(formName);
+                    INTButton button = new INTButton();
+                    button.Size = new Size(120, 40);
+                    button.Text = item != null ? item.Text : ticks.Controls.Find("checkBox_" + formName, true)[0].Text;
+                    button.Tag = formName;
+                    button.Click += new EventHandler(ShortcutButton_Click);
+                    flowLayoutPanel_Shortcut.Controls.Add(button);
                 }
-                INTButton button = new INTButton();
-                button.Size = new Size(120, 40);
-                button.Text = item.Text;
-                button.Tag = item.Tag;
-                button.Click += new EventHandler(ShortcutButton_Click);
-                flowLayoutPanel_Shortcut.Controls.Add(button);
             }
         }
 
@@ -153,16 +159,32 @@ namespace JalviZo.FormUI
             {
                 case "2":
                     return "FormRechargeMoney";
+                case "3":
+                    return "FormRechargeCount";
+                case "6":
+                    return "GoodsPutIn";
+                case "8":
+                    return "ConsumeProduct";
+                case "9":
+                    return "ConsumePayPerViewService";
                 case "10":
                     return "ConsumeQuick";
                 case "12":
                     return "ConsumeTime";
                 case "13":
                     return "ConsumePayPerViewQuick";
+                case "14":
+                    return "ConsumeHistory";
+                case "15":
+                    return "ExchangPresents";
+                case "18":
+                    return "ReportOrder";
                 case "19":
                     return "ReportTotal";
                 case "25":
                     return "StaffManager";
+                case "26":
+                    return "CommissionSet";
             }
             return "";
         }
@@ -213,9 +235,18 @@ namespace JalviZo.FormUI
                     new MemCardInfo().ShowDialog(this);
                     break;
                 case "FormRechargeMoney":
-                    FormRechargeMoney recharge = new FormRechargeMoney();
-                    recharge.memInfo = memInfo;
-                    recharge.ShowDialog(this);
+                    // 给选择的会员充值, 须先选择会员
+                    if (CheckMemInfo())
+                    {
+                        FormRechargeMoney recharge = new FormRechargeMoney();
+                        recharge.memInfo = memInfo;
+                        recharge.ShowDialog(this);
+                    }
+                    break;
+                case "FormRechargeCount":
+                    FormRechargeCount rechargeCount = new FormRechargeCount();
+                    rechargeCount.memInfo = memInfo;
+                    rechargeCount.ShowDialog(this);
                     break;
                 case "MemBatchPayPerRecharge":
                     // 按卡号列表充次, 须先选择会员
@@ -242,6 +273,34 @@ namespace JalviZo.FormUI
                 case "ConsumePayPerViewQuick":
                     new ConsumePayPerViewQuick().ShowDialog(this);
                     break;
+                case "ConsumeProduct":
+                    ConsumeProduct product = new ConsumeProduct();
+                    product.CurrentCardID = memInfo == null ? "" : memInfo.CardID;
+                    product.ShowDialog(this);
+                    break;
+                case "ConsumePayPerViewService":
+                    // 会员的计次项目, 须先选择会员
+                    if (CheckMemInfo())
+                    {
+                        ConsumePayPerViewService payPerView = new ConsumePayPerViewService();
+                        payPerView.CurrentCardID = memInfo.CardID;
+                        payPerView.MemInfo = memInfo;
+                        payPerView.ShowDialog(this);
+                    }
+                    break;
+                case "ConsumeHistory":
+                    if (CheckMemInfo())
+                    {
+                        ConsumeHistory history = new ConsumeHistory();
+                        history.memInfo = memInfo;
+                        history.ShowDialog(this);
+                    }
+                    break;
+                case "ExchangPresents":
+                    ExchangPresents presents = new ExchangPresents();
+                    presents.CurrentCardID = memInfo == null ? "" : memInfo.CardID;
+                    presents.ShowDialog(this);
+                    break;
                 case "ConsumeTime":
                     new ConsumeTime().ShowDialog(this);
                     break;
@@ -259,11 +318,23 @@ namespace JalviZo.FormUI
                 case "Stock_AddGoods":
                     new Stock_AddGoods().ShowDialog(this);
                     break;
+                case "GoodsPutIn":
+                    new GoodsPutIn().ShowDialog(this);
+                    break;
                 case "WarningNumberSet":
                     new WarningNumberSet().ShowDialog(this);
                     break;
                 case "ReportTotal":
                     new ReportTotal().ShowDialog(this);
+                    break;
+                case "ReportOrder":
+                    // 会员的全部挂单订单, 须先选择会员
+                    if (CheckMemInfo())
+                    {
+                        ReportOrder report = new ReportOrder();
+                        report.CurrentCardID = memInfo.CardID;
+                        report.ShowDialog(this);
+                    }
                     break;
                 case "StaffMoneyReport":
                     new StaffMoneyReport().ShowDialog(this);
@@ -273,6 +344,9 @@ namespace JalviZo.FormUI
                     break;
                 case "StaffManager":
                     new StaffManager().ShowDialog(this);
+                    break;
+                case "CommissionSet":
+                    new CommissionSet().ShowDialog(this);
                     break;
                 case "CustomFunction":
                     new CustomFunction().ShowDialog(this);

@@ -448,16 +448,20 @@ namespace JalviZo.Tests
                 .First(i => "CustomFunction".Equals(i.Tag)).PerformClick(), f =>
             {
                 if (f.GetType().Name != "CustomFunction") return false;
-                Ui.Field<CheckBox>(f, "checkBox_StaffManager").Checked = true;
-                Ui.Field<CheckBox>(f, "checkBox_ReportTotal").Checked = true;
+                foreach (string tick in new[] { "StaffManager", "ReportTotal", "CommissionSet", "ReportOrder", "MemRegister" })
+                    Ui.Field<CheckBox>(f, "checkBox_" + tick).Checked = true;
                 Ui.Call(f, "ButtonSave_Click");
                 return true;
             });
-            string[] buttons = Ui.Field<FlowLayoutPanel>(main, "flowLayoutPanel_Shortcut").Controls.Cast<Control>().Select(c => (string)c.Tag).ToArray();
-            main.Close();
+            Control[] buttons = Ui.Field<FlowLayoutPanel>(main, "flowLayoutPanel_Shortcut").Controls.Cast<Control>().ToArray();
+            Assert.Equal("25|19|26|18|0", new Master().GetModel("admin").ShortcutFunction);
+            Assert.Equal(new[] { "StaffManager", "ReportTotal", "CommissionSet", "ReportOrder" }, buttons.Select(c => (string)c.Tag));   // 添加会员: no window
+            Assert.Equal(new[] { "员工管理", "综合统计报表", "提成设置", "消费数据统计" }, buttons.Select(c => c.Text));
 
-            Assert.Equal("25|19", new Master().GetModel("admin").ShortcutFunction);
-            Assert.Equal(new[] { "StaffManager", "ReportTotal" }, buttons);
+            // a window off the menus opens from its button; one that needs a member asks for it first
+            Assert.Equal(new[] { "CommissionSet" }, Drive(() => ((Button)buttons[2]).PerformClick(), f => false));
+            Assert.Equal(new[] { "MessageBoxForm" }, Drive(() => ((Button)buttons[3]).PerformClick(), f => false));
+            main.Close();
         }
 
         [Fact]

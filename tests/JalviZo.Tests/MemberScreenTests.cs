@@ -182,6 +182,24 @@ namespace JalviZo.Tests
         }
 
         [Fact]
+        public void TheMemberColumnOfATopUpShowsEachCaptionAndValueClearOfTheOthers()
+        {
+            ModelMemCard mem = Member("C1", "13800000001", 12345.67m, 1200);
+            FormRechargeMoney recharge = new FormRechargeMoney();
+            recharge.memInfo = mem;
+            Open(recharge);
+            Control panel = Ui.Field<Control>(recharge, "memberInfoShow11");
+            Control[] shown = panel.Controls[0].Controls.Cast<Control>().Where(c => c.Visible && c.Text != "").ToArray();
+            Assert.Contains(shown, c => c.Text == "13800000001");
+            foreach (Control c in shown)
+            {
+                Assert.True(c.Right <= panel.Width && c.Bottom <= panel.Height, c.Text + " lies outside the column");
+                foreach (Control other in shown.Where(o => o != c))
+                    Assert.False(other.Bounds.IntersectsWith(c.Bounds), c.Name + " overlaps " + other.Name);
+            }
+        }
+
+        [Fact]
         public void PastNinetyNineMembersWithoutTheKeyNoMemberIsFound()
         {
             Member("C1", "", 0m, 0);

@@ -241,34 +241,54 @@ namespace JalviZo.Tests
         [Fact]
         public void TimedSaleStartsStopsAndSettlesTheLevelsPriceOfTheFee()
         {
-            Member("C1", 200m);
-            ConsumeTime form = Open(new ConsumeTime());
-            DataGridView list = Ui.Field<DataGridView>(form, "dataGridView_List");
-            Assert.Equal(new[] { "MessageBoxForm:进场成功!计时开始!" }, Answer(() => Ui.Invoke(form, "searchMemberControl_EventMemberSelected", Reload("C1"))));
-            DataRow timing = (DataRow)Assert.Single(FreshDatabase.Query("select * from OrderTime where CardID='C1'").Rows);
-            Assert.Equal("0", timing["State"].ToString());
+            decimal hourMoney = INTConfig.HourMoney;
+            int thanTime = INTConfig.ThanTime;
+            INTConfig.HourMoney = 10m;                                                       // 10 an hour, 30 minutes more make an hour
+            INTConfig.ThanTime = 30;
+            try
+            {
+                Member("C1", 200m);
+                ConsumeTime form = Open(new ConsumeTime());
+                DataGridView list = Ui.Field<DataGridView>(form, "dataGridView_List");
+                TextBox fee = Ui.Field<TextBox>(form, "textBox_ConsumeMoney");
+                Assert.Equal(new[] { "MessageBoxForm:进场成功!计时开始!" }, Answer(() => Ui.Invoke(form, "searchMemberControl_EventMemberSelected", Reload("C1"))));
+                DataRow timing = (DataRow)Assert.Single(FreshDatabase.Query("select * from OrderTime where CardID='C1'").Rows);
+                Assert.Equal("0", timing["State"].ToString());
+                string started = DateTime.Now.AddMinutes(-100).ToString("yyyy/MM/dd HH:mm:ss");
+                FreshDatabase.Exec("update OrderTime set MarchTime=#" + started + "#, CreateTime=#" + started + "# where CardID='C1'");
 
-            Member("C2", 0m);
-            Answer(() => Ui.Invoke(form, "searchMemberControl_EventMemberSelected", Reload("C2")));
-            Func<string, int> row = card => list.Rows.Cast<DataGridViewRow>().Single(r => r.Cells[2].Value.ToString() == card).Index;
-            list.CurrentCell = list[1, row("C2")];
+                Member("C2", 0m);
+                Answer(() => Ui.Invoke(form, "searchMemberControl_EventMemberSelected", Reload("C2")));
+                Func<string, int> row = card => list.Rows.Cast<DataGridViewRow>().Single(r => r.Cells[2].Value.ToString() == card).Index;
+                list.CurrentCell = list[1, row("C2")];
 
-            // 结束计时 on C1's row while C2's is selected (Mono raises CellClick before it selects)
-            Assert.Equal(new[] { "MessageBoxForm:已结束消费!" }, Answer(() => Ui.Invoke(form, "dataGridView_List_CellClick_1", list, new DataGridViewCellEventArgs(7, row("C1")))));
-            Assert.NotEqual("", list.Rows[row("C1")].Cells[5].Value.ToString());
-            Assert.Equal("", list.Rows[row("C2")].Cells[5].Value.ToString());
-            list.CurrentCell = list[1, row("C1")];
+                // 结束计时 on C1's row while C2's is selected (Mono raises CellClick before it selects)
+                Assert.Equal(new[] { "MessageBoxForm:已结束消费!" }, Answer(() => Ui.Invoke(form, "dataGridView_List_CellClick_1", list, new DataGridViewCellEventArgs(7, row("C1")))));
+                Assert.NotEqual("", list.Rows[row("C1")].Cells[5].Value.ToString());
+                Assert.Equal("", list.Rows[row("C2")].Cells[5].Value.ToString());
+                Assert.Equal("20", fee.Text);                                                // 1 h 40 min: two hours
+                list.CurrentCell = list[1, row("C2")];
+                Assert.Equal("", fee.Text);
+                list.CurrentCell = list[1, row("C1")];
+                Assert.Equal("20", fee.Text);
+                string remark = "计时消费 " + list.Rows[row("C1")].Cells[3].Value + "到" + list.Rows[row("C1")].Cells[5].Value;
 
-            Ui.Field<TextBox>(form, "textBox_ConsumeMoney").Text = "100";
-            Assert.Equal(new[] { "ConsumeBalance", "MessageBoxForm:操作成功." }, Answer(() => Ui.Call(form, "intButton1_Click"), Pay()));
+                Assert.Equal(new[] { "ConsumeBalance", "MessageBoxForm:操作成功." }, Answer(() => Ui.Call(form, "intButton1_Click"), Pay()));
 
-            ModelMemCard mem = Reload("C1");
-            Assert.Equal(110m, mem.Money);
-            Assert.Equal(9, mem.Point);
-            DataRow order = OneOrder("CardID='C1'");
-            Assert.Equal((int)OrderType.TimeConsume, Convert.ToInt32(order["OrderType"]));
-            Assert.Equal(timing["OrderCode"].ToString(), order["OrderCode"].ToString());
-            Assert.Equal("C2", Assert.Single(FreshDatabase.Query("select * from OrderTime").Rows.Cast<DataRow>())["CardID"]);
+                ModelMemCard mem = Reload("C1");
+                Assert.Equal(182m, mem.Money);                                               // 9 折
+                Assert.Equal(1, mem.Point);
+                DataRow order = OneOrder("CardID='C1'");
+                Assert.Equal((int)OrderType.TimeConsume, Convert.ToInt32(order["OrderType"]));
+                Assert.Equal(timing["OrderCode"].ToString(), order["OrderCode"].ToString());
+                Assert.Equal(remark, order["Remark"]);                                       // from start to end
+                Assert.Equal("C2", Assert.Single(FreshDatabase.Query("select * from OrderTime").Rows.Cast<DataRow>())["CardID"]);
+            }
+            finally
+            {
+                INTConfig.HourMoney = hourMoney;
+                INTConfig.ThanTime = thanTime;
+            }
         }
 
         /// <summary>
@@ -397,6 +417,8 @@ namespace JalviZo.Tests
             Goods("6901", 10m, 0);
             Goods("6902", 10m, 0);
             SellGoods("C1", true, "6901");
+            DateTime hungUp = DateTime.Parse(DateTime.Now.AddMinutes(-10).ToString("yyyy/MM/dd HH:mm:ss"));
+            FreshDatabase.Exec("update OrderLog set CreateTime=#" + hungUp.ToString("yyyy/MM/dd HH:mm:ss") + "#");
 
             ConsumePendingOrder form = PendingList("C1");
             Assert.Equal(new[] { "ConsumeProduct", "MessageBoxForm:挂单成功!" }, Menu(form, "修改此会员挂单订单", On("ConsumeProduct", f =>
@@ -409,41 +431,65 @@ namespace JalviZo.Tests
             Assert.Equal(OrderState.Unsettled, order.State);
             Assert.Equal(new[] { "6901", "6902" }, order.OrderDetailList.Select(d => d.GoodsCode).OrderBy(c => c).ToArray());
             Assert.Equal(36m, order.DiscountMoney);
+            Assert.Equal(hungUp, order.CreateTime);                                          // still in the list
+            Assert.Equal(1, Ui.Field<DataGridView>(form, "dataGridView_OrderList").Rows.Count);
 
             Assert.Equal(new[] { "MessageBoxForm:撤销挂单成功！" }, Menu(form, "撤销此挂单订单"));
             Assert.Empty(FreshDatabase.Query("select * from OrderLog").Rows);
             Assert.Equal(200m, Reload("C1").Money);
         }
 
+        /// <summary>Mono's save dialog: the file name typed, then 保存.</summary>
+        private static KeyValuePair<string, Action<Form>> SaveAs(string file)
+        {
+            return On("DialogForm", f =>
+            {
+                object dialog = f.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
+                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog)).Text = file;
+                typeof(FileDialog).GetMethod("OnClickOpenSaveButton", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dialog, new object[] { null, EventArgs.Empty });
+            });
+        }
+
         [Fact]
-        public void PendingOrdersAreExportedToAnExcelFile()
+        public void EachExportOfTheTitleBarMenuWritesItsExcelFile()
         {
             Member("C1", 200m);
             Goods("6901", 10m, 0);
             SellGoods("C1", true, "6901");
+            string orderCode = OneOrder("CardID='C1'")["OrderCode"].ToString();
             ConsumePendingOrder form = PendingList("C1");
-            string file = Path.Combine(Path.GetTempPath(), "JalviZo.Tests", Guid.NewGuid().ToString("N") + ".xls");
+            Button menuButton = Ui.Field<Button>(form, "btn_menu");
+            Assert.True(menuButton.Visible);
+            string folder = Path.Combine(Path.GetTempPath(), "JalviZo.Tests", Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
             try
             {
-                // Export_Click asks for the file in a SaveFileDialog, which the test cannot fill in:
-                // it goes on from where the dialog hands back the path, as Export_Click does.
-                typeof(ConsumePendingOrder).GetField("dgvExport", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, Ui.Field<DataGridView>(form, "dataGridView_OrderList"));
-                typeof(ConsumePendingOrder).GetField("fileExportPath", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, file);
-                Ui.Field<System.ComponentModel.BackgroundWorker>(form, "bgWorkerExportExcel").WorkerReportsProgress = true;
-                Assert.Single(Answer(() => Ui.Invoke(form, "ExportExcel", form, new System.ComponentModel.DoWorkEventArgs(null)),
-                    On("MessageBoxForm:" + string.Format("导出Excel到'{0}'成功,是否立刻打开这个文件?", file), f => f.DialogResult = DialogResult.Cancel)));
-
-                using (FileStream stream = File.OpenRead(file))
+                Func<string, NPOI.SS.UserModel.ISheet> export = item =>
                 {
-                    NPOI.SS.UserModel.ISheet sheet = new NPOI.HSSF.UserModel.HSSFWorkbook(stream).GetSheet("订单详情");
-                    Assert.Equal("会员卡号", sheet.GetRow(0).GetCell(1).StringCellValue);
-                    Assert.Equal(OneOrder("CardID='C1'")["OrderCode"].ToString(), sheet.GetRow(1).GetCell(0).StringCellValue);
-                    Assert.Equal("C1", sheet.GetRow(1).GetCell(1).StringCellValue);
-                }
+                    string file = Path.Combine(folder, item + ".xls");
+                    menuButton.PerformClick();
+                    ToolStripItem menuItem = Ui.Field<ContextMenuStrip>(form, "menuExport").Items.Cast<ToolStripItem>().Single(i => i.Text == item);
+                    Assert.Equal(new[] { "DialogForm", "FormStateDiagram", "MessageBoxForm:" + string.Format("导出Excel到'{0}'成功,是否立刻打开这个文件?", file) },
+                        Answer(() => menuItem.PerformClick(), SaveAs(file), On("FormStateDiagram", f => { }),
+                            Reply(string.Format("导出Excel到'{0}'成功,是否立刻打开这个文件?", file), DialogResult.Cancel)));
+                    using (FileStream stream = File.OpenRead(file))
+                        return new NPOI.HSSF.UserModel.HSSFWorkbook(stream).GetSheetAt(0);
+                };
+
+                NPOI.SS.UserModel.ISheet history = export("导出订单详情");                       // each order, then its goods
+                Assert.Equal(orderCode, history.GetRow(1).GetCell(0).StringCellValue);
+                Assert.Equal("产品编号", history.GetRow(2).GetCell(1).StringCellValue);
+                NPOI.SS.UserModel.ISheet list = export("导出订单列表");                          // the orders alone
+                Assert.Equal("会员卡号", list.GetRow(0).GetCell(1).StringCellValue);
+                Assert.Equal(orderCode, list.GetRow(1).GetCell(0).StringCellValue);
+                Assert.Equal("C1", list.GetRow(1).GetCell(1).StringCellValue);
+                Assert.Equal(1, list.LastRowNum);
+                Ui.Invoke(form, "dataGridView_OrderList_CellDoubleClick", form, new DataGridViewCellEventArgs(1, 0));   // its goods below
+                Assert.Equal("商品6901", export("导出订单内容").GetRow(1).GetCell(0).StringCellValue);
             }
             finally
             {
-                File.Delete(file);
+                Directory.Delete(folder, true);
             }
         }
 

@@ -134,6 +134,7 @@ namespace JalviZo.Tests
             FreshDatabase.Exec("delete from GoodsClass");
             FreshDatabase.Exec("insert into GoodsClass([ID],ClassName,ParentID) values(1,'饮料',0)");
             FreshDatabase.Exec("insert into GoodsClass([ID],ClassName,ParentID) values(2,'果汁',1)");
+            FreshDatabase.Exec("insert into Goods (GoodsCode, Name, ClassID) values ('G1', '橙汁', 2)");
             File.WriteAllText(Path.Combine(folder, "update.xml"), "");
 
             string current = Environment.CurrentDirectory;
@@ -153,6 +154,7 @@ namespace JalviZo.Tests
             DataTable classes = FreshDatabase.Query("select ID, ClassName, ParentID from GoodsClass order by ID");
             Assert.Equal("1 产品 0|3 服务 0|5 饮料 1|6 果汁 5", string.Join("|", Array.ConvertAll(classes.Select(),
                 r => r["ID"] + " " + r["ClassName"] + " " + r["ParentID"])));
+            Assert.Equal(6, Convert.ToInt32(FreshDatabase.Query("select ClassID from Goods where GoodsCode='G1'").Rows[0][0]));   // still 果汁
         }
 
         [Fact]

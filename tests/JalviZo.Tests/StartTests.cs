@@ -97,9 +97,11 @@ namespace JalviZo.Tests
         {
             Ui.Call(LogonWith("admin", "admin"), "button_Logon_Click");
             Main main = new Main();
+            MenuStrip menu = Ui.Field<MenuStrip>(main, "menuStrip_Main");
+            ToolStripItem recharge = menu.Items.Cast<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.Cast<ToolStripItem>()).Single(i => "FormRechargeMoney".Equals(i.Tag));
+            Assert.Equal(new[] { "MessageBoxForm" }, Ui.Windows(() => recharge.PerformClick()));   // no member chosen: 请先刷卡选择会员!
             main.GetType().GetMethod("intSearchMember_EventMemberSelected", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
                 .Invoke(main, new object[] { new JalviZo.BLL.MemCard().GetMemCardInfo("0") });
-            MenuStrip menu = Ui.Field<MenuStrip>(main, "menuStrip_Main");
             foreach (ToolStripMenuItem top in menu.Items)
             {
                 foreach (ToolStripItem item in top.DropDownItems)

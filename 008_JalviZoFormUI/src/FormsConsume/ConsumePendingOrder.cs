@@ -67,6 +67,11 @@ namespace JalviZo.FormUI.FormsConsume
             InitializeComponent();
             // Only the designer columns appear; they pick fields by DataPropertyName.
             this.dataGridView_DetailList.AutoGenerateColumns = false;
+            // 标题栏的菜单按钮显示导出菜单
+            btn_menu.SetBounds(btn_menu.Left, 20, 75, 24);
+            btn_menu.Text = "导出";
+            btn_menu.Visible = true;
+            btn_menu.Click += delegate { menuExport.Show(btn_menu, 0, btn_menu.Height); };
         }
         private void BindOrderList()
         {
@@ -574,9 +579,11 @@ namespace JalviZo.FormUI.FormsConsume
                 {
                     case 0x0001:// 0x0001-挂单 0x0002-订单详情 0x0003-会员历史
                         dgvExport = dataGridView_OrderList;
+                        ExportType = 0x0001;
                         break;
                     case 0x0002:// 0x0001-挂单 0x0002-订单详情 0x0003-会员历史
                         dgvExport = dataGridView_DetailList;
+                        ExportType = 0x0002;
                         break;
                     case 0x0003:
                         dgvExport = dataGridView_OrderList;
@@ -720,6 +727,8 @@ namespace JalviZo.FormUI.FormsConsume
             }
             #endregion
             #region 写入磁盘
+            // The messages are shown on the window's thread, not the worker's.
+            this.Invoke((MethodInvoker)delegate {
             try
             {
                 using (var stream = File.OpenWrite(this.fileExportPath))
@@ -741,6 +750,7 @@ namespace JalviZo.FormUI.FormsConsume
             {
                 MessageBox.Show(ex.Message, "错误", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
+            });
 
             #endregion
 

@@ -52,6 +52,10 @@ namespace JalviZo.FormUI.FormsConsume
         /// </summary>
         private List<int> oldDetailIDs = new List<int>();
         /// <summary>
+        /// 修改的挂单订单的挂单时间 (再次挂单时保留)
+        /// </summary>
+        private DateTime? pendingTime;
+        /// <summary>
         /// 提成员工面板当前对应的商品行
         /// </summary>
         private ConsumeProductTempOrde staffLine;
@@ -101,6 +105,7 @@ namespace JalviZo.FormUI.FormsConsume
                 return;
             }
             txt_Remark.Text = order.Remark;
+            pendingTime = order.CreateTime;
             foreach (ModelOrderDetail detail in order.OrderDetailList)
             {
                 oldDetailIDs.Add(detail.ID);
@@ -480,7 +485,8 @@ namespace JalviZo.FormUI.FormsConsume
             order.MemID = memInfo.ID;
             order.CardID = memInfo.CardID;
             order.MemName = memInfo.Name;
-            order.CreateTime = DateTime.Now;
+            // A pending order hung up again keeps its time, so it stays in the pending list.
+            order.CreateTime = state == OrderState.Unsettled && pendingTime.HasValue ? pendingTime.Value : DateTime.Now;
             order.MasterID = INTConfig.CurrentMaster.ID;
             order.MasterName = INTConfig.CurrentMaster.Name;
             order.PayInfo = "";

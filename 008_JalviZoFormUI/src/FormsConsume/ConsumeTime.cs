@@ -221,6 +221,7 @@ namespace JalviZo.FormUI.FormsConsume
 				// Elapsed time is out time minus creation time, shown as a TimeSpan string.
 				string text = (modelOrderTime.OutTime - modelOrderTime.CreateTime).ToString();
 				label_Time.Text = text;
+				textBox_ConsumeMoney.Text = OrderMoney(modelOrderTime.CreateTime, modelOrderTime.OutTime).ToString();
 				textBox_ConsumeMoney.Focus();
 			}
 			else
@@ -522,7 +523,7 @@ namespace JalviZo.FormUI.FormsConsume
 				MasterID = INTConfig.CurrentMaster.ID,
 				MasterName = INTConfig.CurrentMaster.Name,
 				PayType = expType,
-				Remark = "计时消费 " + dataGridView_List.SelectedRows[0].Cells[5].Value.ToString() + "到" + dataGridView_List.SelectedRows[0].Cells[3].Value.ToString(),
+				Remark = "计时消费 " + dataGridView_List.SelectedRows[0].Cells[3].Value.ToString() + "到" + dataGridView_List.SelectedRows[0].Cells[5].Value.ToString(),
 				TotalMoney = decimal.Parse(textBox_ConsumeMoney.Text.Replace(StringConstant.moneyFormat1, "")),
 				DiscountMoney = payMoney
 			};
@@ -731,6 +732,7 @@ namespace JalviZo.FormUI.FormsConsume
             {
                 string str2 = (DateTime.Parse(this.dataGridView_List.SelectedRows[0].Cells[5].Value.ToString()) - DateTime.Parse(this.dataGridView_List.SelectedRows[0].Cells[3].Value.ToString())).ToString();
                 this.label_Time.Text = str2;
+                this.textBox_ConsumeMoney.Text = OrderMoney(DateTime.Parse(this.dataGridView_List.SelectedRows[0].Cells[3].Value.ToString()), DateTime.Parse(this.dataGridView_List.SelectedRows[0].Cells[5].Value.ToString())).ToString();
                 this.textBox_ConsumeMoney.Focus();
                 this.textBox_ConsumeMoney.Select();
             }
