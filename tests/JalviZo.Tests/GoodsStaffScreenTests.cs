@@ -326,6 +326,11 @@ namespace JalviZo.Tests
         {
             StaffManager manager = Open(new StaffManager());
             ToolStrip menu = Ui.Field<ToolStrip>(manager, "toolStrip_Menu");
+            using (System.Drawing.Bitmap strip = new System.Drawing.Bitmap(menu.Width, menu.Height))
+            {
+                menu.DrawToBitmap(strip, new System.Drawing.Rectangle(System.Drawing.Point.Empty, menu.Size));
+                Assert.Equal(manager.BackColor.ToArgb(), strip.GetPixel(menu.Width - 10, menu.Height / 2).ToArgb());   // the window's background
+            }
             TreeView tree = Ui.Field<TreeView>(manager, "treeView_Class");
             DataGridView grid = Ui.Field<DataGridView>(manager, "dataGridView_List");
             ContextMenuStrip classMenu = Ui.Field<ContextMenuStrip>(manager, "contextMenuStrip_Class");

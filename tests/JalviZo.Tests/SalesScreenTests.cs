@@ -156,9 +156,10 @@ namespace JalviZo.Tests
         #endregion
 
         [Fact]
-        public void TheCardReadInTheICCardWindowFindsTheMemberInTheSaleScreen()
+        public void TheCardReadInTheICCardWindowFindsTheMemberInTheSaleScreenAlsoAfterASale()
         {
             Member("C1", 200m);
+            Member("C2", 200m);
             ICCardType reader = INTConfig.Sys_UseICCard;
             INTConfig.Sys_UseICCard = (ICCardType)1;
             Main main = new Main();
@@ -171,18 +172,30 @@ namespace JalviZo.Tests
                 activated.Invoke(form, new object[] { form, EventArgs.Empty });
                 object keys = Activator.CreateInstance(typeof(HotKey).GetNestedType("HotKeyFilter", BindingFlags.NonPublic), true);
                 Form card = null;
-                Answer(() =>
+                Func<string, List<string>> readCard = cardID => Answer(() =>
                 {
                     keys.GetType().GetMethod("PreFilterMessage").Invoke(keys, new object[] { Message.Create(form.Handle, 0x100, (IntPtr)Keys.F2, IntPtr.Zero) });
                     Application.DoEvents();
                 }, On("ICCardMgr", f =>
                 {
                     card = f;
-                    Ui.Field<TextBox>(f, "textBox_CardID").Text = "C1";
+                    Ui.Field<TextBox>(f, "textBox_CardID").Text = cardID;
                     Ui.Call(f, "button_OK_Click");
                 }));
+                readCard("C1");
                 Assert.Equal("C1", Ui.Field<ModelMemCard>(form, "memInfo").CardID);
                 Assert.False(card.Visible);
+
+                // the pay window takes the keys when it is activated; once it has closed, F2 reads a card for the next sale
+                Ui.Field<TextBox>(form, "TextBox_PointMoney1").Text = "100";
+                Answer(() => Ui.Call(form, "Button_PointExpense_Click"), On("ConsumeBalance", f =>
+                {
+                    activated.Invoke(f, new object[] { f, EventArgs.Empty });
+                    Pay().Value(f);
+                }));
+                Assert.Equal(110m, Reload("C1").Money);
+                Assert.Equal(new[] { "ICCardMgr" }, readCard("C2"));
+                Assert.Equal("C2", Ui.Field<ModelMemCard>(form, "memInfo").CardID);
             }
             finally
             {
@@ -485,7 +498,9 @@ namespace JalviZo.Tests
                 Assert.Equal("C1", list.GetRow(1).GetCell(1).StringCellValue);
                 Assert.Equal(1, list.LastRowNum);
                 Ui.Invoke(form, "dataGridView_OrderList_CellDoubleClick", form, new DataGridViewCellEventArgs(1, 0));   // its goods below
-                Assert.Equal("商品6901", export("导出订单内容").GetRow(1).GetCell(0).StringCellValue);
+                NPOI.SS.UserModel.ISheet content = export("导出订单内容");                       // the goods with their codes
+                Assert.Equal("产品编号", content.GetRow(0).GetCell(0).StringCellValue);
+                Assert.Equal("6901", content.GetRow(1).GetCell(0).StringCellValue);
             }
             finally
             {

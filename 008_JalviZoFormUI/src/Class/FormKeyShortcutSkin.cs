@@ -90,6 +90,7 @@ namespace JalviZo.FormUI.Class
             if (CheckMasterAuthority())
             {
                 base.ShowDialog(owner);
+                ReturnHotKeys();
             }
             else
             {
@@ -102,11 +103,22 @@ namespace JalviZo.FormUI.Class
             if (CheckMasterAuthority())
             {
                 base.ShowDialog();
+                ReturnHotKeys();
             }
             else
             {
                 MessageBox.Show("对不起,操作权限不足!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
+        }
+
+        /// <summary>
+        /// Mono 关闭模态窗口后, 下面的窗口 (Owner) 不再收到 Activated: 把热键还给它
+        /// </summary>
+        private void ReturnHotKeys()
+        {
+            FormKeyShortcutSkin beneath = this.Owner as FormKeyShortcutSkin;
+            if (beneath != null)
+                beneath.BaseForm_Activated(beneath, EventArgs.Empty);
         }
         #endregion
 

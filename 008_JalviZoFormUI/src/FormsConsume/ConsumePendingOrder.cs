@@ -657,19 +657,20 @@ namespace JalviZo.FormUI.FormsConsume
                 // first report is 1 / 20 * 100 = 5.
                 int n = (int)((double)(rowCountExport + 1) / (double)rowCount * 100);
                 bgWorkerExportExcel.ReportProgress(n);
-                // Grid column 0 is not exported, and grid column c lands in sheet column c-1.
-                for (int c = 1; c < colCount; c++)
+                // A hidden grid column 0 (the order list's ID) is not exported; grid column c lands in sheet column c-first.
+                int first = dgvExport.Columns[0].Visible ? 0 : 1;
+                for (int c = first; c < colCount; c++)
                 {
                     // The header row is filled while the first data row is written.
                     if (rowCountExport == 0) //呈现表头
                     {
-                        cell = headerRow.CreateCell(c - 1);
+                        cell = headerRow.CreateCell(c - first);
                         // NPOI column width is in 1/256 of a character, so this is 15 characters.
-                        sheet.SetColumnWidth(c - 1, 15 * 256);
+                        sheet.SetColumnWidth(c - first, 15 * 256);
                         cell.SetCellValue(dgvExport.Columns[c].HeaderText);
                         cell.CellStyle = cellStyle;
                     }
-                    cell = excelRow.CreateCell(c - 1);
+                    cell = excelRow.CreateCell(c - first);
                     cell.CellStyle = cellStyle1;
                     cell.SetCellValue(dgvExport.Rows[i].Cells[c].Value.ToString());
                 }

@@ -290,7 +290,6 @@ namespace JalviZo.FormUI.FormsSetup
             this.toolStrip_Menu.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
             this.toolStrip_Menu.AutoSize = false;
-            this.toolStrip_Menu.BackColor = System.Drawing.Color.Transparent;
             this.toolStrip_Menu.Dock = System.Windows.Forms.DockStyle.None;
             this.toolStrip_Menu.GripStyle = System.Windows.Forms.ToolStripGripStyle.Hidden;
             this.toolStrip_Menu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
