@@ -637,6 +637,8 @@ namespace JalviZo.FormUI.FormsConsume
 
             int rowCount = dgvExport.RowCount;
             int colCount = dgvExport.ColumnCount;
+            // A hidden grid column 0 (the order list's ID) is not exported; grid column c lands in sheet column c-first.
+            int first = dgvExport.Columns[0].Visible ? 0 : 1;
             var cellStyle = NPOI_1_2_5.GetCellStyle(book, HSSFColor.Green.Index, 12, 1);
             var cellStyle1 = NPOI_1_2_5.GetCellStyle(book, HSSFColor.White.Index, 12, 255);
             var cellStyleChild = NPOI_1_2_5.GetCellStyle(book, HSSFColor.Grey25Percent.Index, 12, 255);
@@ -657,8 +659,6 @@ namespace JalviZo.FormUI.FormsConsume
                 // first report is 1 / 20 * 100 = 5.
                 int n = (int)((double)(rowCountExport + 1) / (double)rowCount * 100);
                 bgWorkerExportExcel.ReportProgress(n);
-                // A hidden grid column 0 (the order list's ID) is not exported; grid column c lands in sheet column c-first.
-                int first = dgvExport.Columns[0].Visible ? 0 : 1;
                 for (int c = first; c < colCount; c++)
                 {
                     // The header row is filled while the first data row is written.
