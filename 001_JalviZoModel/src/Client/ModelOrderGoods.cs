@@ -26,8 +26,8 @@ namespace JalviZo.Model.Client
         private decimal _totalMoney;
         private DateTime _stockTime;
         /// <summary>
-        /// Captured when the object is built, so the copy constructor stamps a new creation time
-        /// instead of taking the source's CreateTime.
+        /// Defaults to when the object is built; the copy constructor takes the source's
+        /// CreateTime instead.
         /// </summary>
         private DateTime _createtime = DateTime.Now;
         private int _masterid;
@@ -47,8 +47,9 @@ namespace JalviZo.Model.Client
         /// <param name="orderGoods">物品单据对象</param>
         public ModelOrderGoods(JalviZo.Model.ModelOrderGoods orderGoods)
         {
-            // ID, CreateTime and OrderType are not copied; the new object keeps ID 0, its own
-            // creation time and an empty order type.
+            // OrderType is not copied; the new object keeps an empty order type.
+            _id = orderGoods.ID;
+            _createtime = orderGoods.CreateTime;
             _orderCode = orderGoods.OrderCode;
             _supplierID = orderGoods.SupplierID;
             _supplierName = orderGoods.SupplierName;
