@@ -201,7 +201,8 @@ namespace JalviZo.BLL
                     ModelActivityRule model = this.GetModel(int.Parse(text));
                     if (model.DeadlineType == 3)
                     {
-                        if (this.Exists(model.Type, str.Replace("," + text + ",", ",").Substring(1, Math.Max(str.Length, 5) - 5)))
+                        string rest = str.Replace("," + text + ",", ",");
+                        if (this.Exists(model.Type, rest.Substring(1, Math.Max(rest.Length, 2) - 2)))
                         {
                             return false;
                         }
