@@ -113,6 +113,7 @@ namespace JalviZo.BLL
                 return 0;
             }
             int resAreaClass = 0;
+            bool festivalFailed = false;
             
             foreach (var f in festivalList)
             {
@@ -131,11 +132,14 @@ namespace JalviZo.BLL
                     f.AreaClassId = model.Id;
                     resAreaClass = new Festival().Add(f);
                 }
+                if (resAreaClass == 0)
+                {
+                    festivalFailed = true;
+                }
             }
             
-            // Only the result of the last festival entry is returned; earlier failures are not
-            // reported.
-            return resAreaClass;
+            // Returns 0 if any festival entry failed; otherwise the result of the last entry.
+            return festivalFailed ? 0 : resAreaClass;
 
         }
 
