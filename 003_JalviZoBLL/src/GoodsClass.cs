@@ -115,10 +115,14 @@ namespace JalviZo.BLL
         public DataSet GetListByCache(string strwhere)
         {
             DataSet ds = null;
+            if (strwhere != "")
+            {
+                return GetList(strwhere);
+            }
             object objSet = Common.Cache.Instance[cacheKey_dataSet];
 
-            // strwhere is used only when the cache is empty. Later calls get the cached set
-            // whatever filter they pass. Goods.GetModelCheckList passes "" to get every class.
+            // Only the unfiltered set is cached; a filtered call reads the table directly.
+            // Goods.GetModelCheckList passes "" to get every class.
             if (objSet == null)
             {
                 ds = GetList(strwhere);
