@@ -128,9 +128,10 @@ namespace JalviZo.BLL
             foreach (DataRow row in ds.Tables[0].Rows)
             {
                 ModelRechargeLog model = new ModelRechargeLog();
-                // Code is not in this list, so models from GetModelList keep the default Code.
+                // Code is mapped here as in GetModel.
                 DB2ModelConver.DataRow2Model(row,
                         model, new string[] { "ID",
+                        "Code",
                         "MemID",
                         "CardID", 
                         "MemName",
