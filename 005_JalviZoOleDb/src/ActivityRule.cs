@@ -135,7 +135,7 @@ namespace JalviZo.OleDb
         {
             StringBuilder strSql = new StringBuilder();
             strSql.Append(" select count(1) from ActivityRule");
-            strSql.Append(" where DeadlineType=3 and DeadlineType=@DeadlineType and [Type]=@Type and ID<>@ID and [Enble]=1");
+            strSql.Append(" where DeadlineType=@DeadlineType and [Type]=@Type and ID<>@ID and [Enble]=1");
             OleDbParameter[] parameters = {
                     new OleDbParameter("@DeadlineType", OleDbType.Integer,4),
 					new OleDbParameter("@Type", OleDbType.Integer,4),
