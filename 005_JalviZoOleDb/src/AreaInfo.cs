@@ -209,7 +209,7 @@ namespace JalviZo.OleDb
 
         public DataSet GetReservationList(int remindType, int remindTime)
         {
-            string sql = " where OrderType=1 and State=2 and IsRemind=0 and DATEDIFF('n',ReservationTime,#{0}#) * DATEDIFF('n',#{0}#,ReservationTime)<{1}*{1}";
+            string sql = " where OrderType=1 and State=2 and IsRemind=0 and DATEDIFF('n',ReservationTime,#{0}#) * DATEDIFF('n',ReservationTime,#{0}#)<{1}*{1}";
             if (remindType == 1)
             {
                 sql+=" and ReservationTime>#{0}#";
@@ -271,7 +271,7 @@ namespace JalviZo.OleDb
 
         public DataTable GetReservationListAll(int state)
         {
-            string sql = @"SELECT OrderCode,BeginTime,EndTime,Remark,Phone,CreateTime,State,count(AreaId) FROM AreaInfo where IsDelete = 0 and State = 2";
+            string sql = @"SELECT OrderCode,BeginTime,EndTime,Remark,Phone,CreateTime,State,count(AreaId) FROM AreaInfo where IsDelete = 0 and State = 2 GROUP BY OrderCode,BeginTime,EndTime,Remark,Phone,CreateTime,State";
             return JalviZo.DBUtility.DbHelperOleDb.Query(sql).Tables[0];
         }
 
