@@ -68,7 +68,7 @@ namespace JalviZo.OleDb
                 col.Name = colName;
                 col.ParentCatalog = cat;
                 col.Properties["jet oledb:allow zero length"].Value = true;
-                table.Columns.Append(col, ADOX.DataTypeEnum.adIUnknown, model.Length);
+                table.Columns.Append(col, ADOX.DataTypeEnum.adVarWChar, model.Length);
             }
             catch (Exception ex)
             {

@@ -36,7 +36,7 @@ namespace ADOX
 {
     public enum DataTypeEnum
     {
-        adIUnknown = 13
+        adVarWChar = 202
     }
 
     public class Catalog
