@@ -131,7 +131,7 @@ namespace JalviZo.OleDb
         public DataSet GetItem(int id)
         {
 
-            string sql = "select ID,MemID,GoodsCode,Number,Point,MasterID,MasterName,CreateTime from ExchangLog where ID=" + id;
+            string sql = "select ID,MemID,GoodsCode,[Number],Point,MasterID,MasterName,CreateTime from ExchangLog where ID=" + id;
             return DbHelperOleDb.Query(sql);
         }
         /// <summary>
