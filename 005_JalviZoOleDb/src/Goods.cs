@@ -331,7 +331,7 @@ namespace JalviZo.OleDb
             strSql.Append(" from Goods where IsDelete =0");
             if (strWhere.Trim() != "")
             {
-                strSql.Append(" and" + strWhere + " ");
+                strSql.Append(" and " + strWhere + " ");
             }
             strSql.Append(" order by " + sort + (isAsc ? "" : " desc "));
             return DbHelperOleDb.Query(strSql.ToString());
@@ -695,15 +695,15 @@ namespace JalviZo.OleDb
             }
             if (type == 1)
             {
-                strSql += " and Number < OldNumber ";
+                strSql += " and [Number] < OldNumber ";
             }
             else if (type == 2)
             {
-                strSql += " and Number > OldNumber ";
+                strSql += " and [Number] > OldNumber ";
             }
             else if (type == 3)
             {
-                strSql += " and Number = OldNumber ";
+                strSql += " and [Number] = OldNumber ";
             }
             strSql += " Order By CheckTime desc";
             return DbHelperOleDb.Query(strSql, parameters.ToArray());
