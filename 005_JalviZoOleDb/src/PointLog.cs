@@ -87,7 +87,6 @@ namespace JalviZo.OleDb
         {
             StringBuilder strSql = new StringBuilder();
             strSql.Append("update PointLog set ");
-            strSql.Append("ID=@ID,");
             strSql.Append("CardID=@CardID,");
             strSql.Append("MemName=@MemName,");
             strSql.Append("Point=@Point,");
@@ -98,7 +97,6 @@ namespace JalviZo.OleDb
             strSql.Append("MasterName=@MasterName");
             strSql.Append(" where ID=@ID ");
             OleDbParameter[] parameters = {
-					new OleDbParameter("@ID", OleDbType.Integer,4),
 					new OleDbParameter("@CardID", OleDbType.VarChar,255),
 					new OleDbParameter("@MemName", OleDbType.VarChar,255),
 					new OleDbParameter("@Point", OleDbType.Decimal),
@@ -106,16 +104,17 @@ namespace JalviZo.OleDb
 					new OleDbParameter("@Info", OleDbType.VarChar,255),
 					new OleDbParameter("@CreateTime", OleDbType.Date),
 					new OleDbParameter("@MasterID", OleDbType.Integer,4),
-					new OleDbParameter("@MasterName", OleDbType.VarChar,50)};
-            parameters[0].Value = model.ID;
-            parameters[1].Value = model.CardID;
-            parameters[2].Value = model.MemName;
-            parameters[3].Value = model.Point;
-            parameters[4].Value = model.Type;
-            parameters[5].Value = model.Info;
-            parameters[6].Value = model.CreateTime;
-            parameters[7].Value = model.MasterID;
-            parameters[8].Value = model.MasterName;
+					new OleDbParameter("@MasterName", OleDbType.VarChar,50),
+					new OleDbParameter("@ID", OleDbType.Integer,4)};
+            parameters[0].Value = model.CardID;
+            parameters[1].Value = model.MemName;
+            parameters[2].Value = model.Point;
+            parameters[3].Value = model.Type;
+            parameters[4].Value = model.Info;
+            parameters[5].Value = model.CreateTime;
+            parameters[6].Value = model.MasterID;
+            parameters[7].Value = model.MasterName;
+            parameters[8].Value = model.ID;
 
             int rows = DbHelperOleDb.ExecuteSql(strSql.ToString(), parameters);
             if (rows > 0)
@@ -180,6 +179,10 @@ namespace JalviZo.OleDb
                 if (ds.Tables[0].Rows[0]["Point"].ToString() != "")
                 {
                     model.Point = decimal.Parse(ds.Tables[0].Rows[0]["Point"].ToString());
+                }
+                if (ds.Tables[0].Rows[0]["Type"].ToString() != "")
+                {
+                    model.Type = (JalviZo.Common.PointLogType)int.Parse(ds.Tables[0].Rows[0]["Type"].ToString());
                 }
                 model.Info = ds.Tables[0].Rows[0]["Info"].ToString();
                 if (ds.Tables[0].Rows[0]["CreateTime"].ToString() != "")

@@ -6,7 +6,7 @@ namespace JalviZo.Common
     /// 积分类型 (PointLog.Type)
     /// </summary>
     /// <remarks>
-    /// Stored in the database, but no code reads it back or compares it with a number.
+    /// Stored in the database; PointLog.GetModel reads it back.
     /// </remarks>
     public enum PointLogType
     {
