@@ -149,7 +149,7 @@ namespace JalviZo.OleDb
         public int ClearLogBeforeDays(int days)
         {
             DateTime dtStay = System.DateTime.Now.AddDays(days * -1);
-            string strSql = "delete from syslog where CreateTime < #" + dtStay.ToString() + "#";
+            string strSql = "delete from syslog where CreateTime < #" + dtStay.ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "#";
             return DbHelperOleDb.ExecuteSql(strSql);
         }
 
