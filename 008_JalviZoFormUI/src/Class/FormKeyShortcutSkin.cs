@@ -272,7 +272,7 @@ namespace JalviZo.FormUI.Class
             try
             {
                 // 锁屏热键已设置windows程序唯一程序标识号为1280
-                if (m.LParam == (IntPtr)1280)
+                if (m.Msg == WM_HOTKEY && m.LParam == (IntPtr)1280)
                 {
                     string remind = new INIFile().IniReadLongValueNoCache(@"config", @"FullName");
                     INTConfig.FullName = DESEncrypt.Decrypt(remind);
