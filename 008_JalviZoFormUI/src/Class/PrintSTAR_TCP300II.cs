@@ -78,6 +78,10 @@ namespace JalviZo.FormUI.Class
                 return -1;
             }
             iTCPReturn = PrintCardNativeSTAR.ClrPrtExpBuf(ref iPortStatus, PrintCardNativeSTAR.waitTime);
+            if (iTCPReturn != 0)
+            {
+                PrintCardNativeSTAR.CloseCom(PrintCardNativeSTAR.bComId);
+            }
             if (iTCPReturn == 0)
             { }
             else if (iTCPReturn == 0x9080)
@@ -90,6 +94,10 @@ namespace JalviZo.FormUI.Class
             }
             iTCPReturn = PrintCardNativeSTAR.SettingPrintChar(PrintCardConfig.IsHorizontal ? 1 : 0, X, Y, content,
                ref iPortStatus, PrintCardNativeSTAR.waitTime);
+            if (iTCPReturn != 0)
+            {
+                PrintCardNativeSTAR.CloseCom(PrintCardNativeSTAR.bComId);
+            }
             if (iTCPReturn == 0)
             { }
             else if (iTCPReturn == 0x9080)
@@ -123,6 +131,10 @@ namespace JalviZo.FormUI.Class
                 return iTCPReturn;
             }
             iTCPReturn = PrintCardNativeSTAR.ClrPrtExpBuf(ref iPortStatus, PrintCardNativeSTAR.waitTime);
+            if (iTCPReturn != 0)
+            {
+                PrintCardNativeSTAR.CloseCom(PrintCardNativeSTAR.bComId);
+            }
             if (iTCPReturn == 0)
             { }
             else if (iTCPReturn == 0x9080)
@@ -135,6 +147,10 @@ namespace JalviZo.FormUI.Class
             }
             iTCPReturn = PrintCardNativeSTAR.SettingPrintChar(PrintCardConfig.IsHorizontal ? 1 : 0, PrintCardConfig.PrintPoint.X, PrintCardConfig.PrintPoint.Y, pstr,
                ref iPortStatus, PrintCardNativeSTAR.waitTime);
+            if (iTCPReturn != 0)
+            {
+                PrintCardNativeSTAR.CloseCom(PrintCardNativeSTAR.bComId);
+            }
             if (iTCPReturn == 0)
             { }
             else if (iTCPReturn == 0x9080)
@@ -228,6 +244,10 @@ namespace JalviZo.FormUI.Class
             StringBuilder sbBuff = new StringBuilder(System.Text.Encoding.ASCII.GetString(Bback));
             int iBuffLen = sbBuff.Length;
             iTCPReturn = PrintCardNativeSTAR.SettingTrackBuf('9', sbBuff, iBuffLen, ref iPortStatus, PrintCardNativeSTAR.waitTime);
+            if (iTCPReturn != 0)
+            {
+                PrintCardNativeSTAR.CloseCom(PrintCardNativeSTAR.bComId);
+            }
             if (iTCPReturn == 0)
             {
             }
@@ -380,6 +400,10 @@ namespace JalviZo.FormUI.Class
             StringBuilder sbBuff = new StringBuilder(System.Text.Encoding.ASCII.GetString(Bback));
             int iBuffLen = sbBuff.Length;
             iTCPReturn = PrintCardNativeSTAR.SettingTrackBuf('9', sbBuff, iBuffLen, ref iPortStatus, PrintCardNativeSTAR.waitTime);
+            if (iTCPReturn != 0)
+            {
+                PrintCardNativeSTAR.CloseCom(PrintCardNativeSTAR.bComId);
+            }
             if (iTCPReturn == 0)
             {
             }
@@ -392,6 +416,10 @@ namespace JalviZo.FormUI.Class
                 return -10;
             }
             iTCPReturn = PrintCardNativeSTAR.WriteTrack('1', 2, ref iPortStatus, PrintCardNativeSTAR.waitTime);
+            if (iTCPReturn != 0)
+            {
+                PrintCardNativeSTAR.CloseCom(PrintCardNativeSTAR.bComId);
+            }
             if (iTCPReturn == 0)
             {
                 // The buzzer and eject calls run only after a successful write, and their results
