@@ -117,9 +117,8 @@ namespace JalviZo.FormUI.Class
                 // The values are read from the first row only, so the lookup must return a row for
                 // this card.
                 DataTable customValue = new JalviZo.BLL.MemCard().GetCustomField(mcInfo.CardID, listCustom);
-                // The custom-field switches for this receipt are taken from ShopPayPerItem, not
-                // ShopItem.
-                if (PrintCardConfig.ShopPayPerItem[12] && PrintCardConfig.CustomField1 != null)
+                // The custom-field switches for this receipt are taken from ShopItem.
+                if (PrintCardConfig.ShopItem[12] && PrintCardConfig.CustomField1 != null)
                 {
                     havePrint.Append(PrintCardConfig.CustomField1.FieldName + ":" + customValue.Rows[0][PrintCardConfig.CustomField1.Field]);
                     // This field follows only IsHorizontal, so in horizontal single-column mode it
@@ -133,7 +132,7 @@ namespace JalviZo.FormUI.Class
                         havePrint.Append("\r\n");
                     }
                 }
-                if (PrintCardConfig.ShopPayPerItem[13] && PrintCardConfig.CustomField2 != null)
+                if (PrintCardConfig.ShopItem[13] && PrintCardConfig.CustomField2 != null)
                 {
                     havePrint.Append(PrintCardConfig.CustomField2.FieldName + ":" + customValue.Rows[0][PrintCardConfig.CustomField2.Field]);
                     if (PrintCardConfig.IsHorizontal)
