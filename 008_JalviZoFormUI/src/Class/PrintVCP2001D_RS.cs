@@ -88,9 +88,8 @@ namespace JalviZo.FormUI.Class
                 string txt = text.Split(new char[] { '\0' })[0];
             }
             bRetUD = PrintCardNativeRD.PrintBufferClear(iRetUD, 5);
-            // Returning here skips CommClose, so the port session opened above is left open on
-            // this path.
-            if (bRetUD != Convert.ToInt32(' ')) { return -10; }
+            // The port session opened above is closed before returning on this path.
+            if (bRetUD != Convert.ToInt32(' ')) { PrintCardNativeRD.CommClose(iRetUD); return -10; }
             // The length is taken from AdjustStringLength rather than content.Length, so the
             // native side receives its own measure of the text.
             int len = PrintCardNativeRD.AdjustStringLength(content);
@@ -98,7 +97,7 @@ namespace JalviZo.FormUI.Class
             // The orientation flag is 1 for horizontal and 0 for vertical, matching the branch
             // that built the content.
             bRetUD = PrintCardNativeRD.PrintCharacterDataSetting(iRetUD, PrintCardConfig.IsHorizontal ? 1 : 0, X, Y, strContent, len, 5);
-            if (bRetUD != Convert.ToInt32(' ')) { return -10; }
+            if (bRetUD != Convert.ToInt32(' ')) { PrintCardNativeRD.CommClose(iRetUD); return -10; }
             bRetUD = PrintCardNativeRD.ErasePrintDischarge(iRetUD, 1, 1, 1, 5);
             // The port is closed before the result is checked so that a failed
             // erase-print-discharge still releases the handle.
@@ -177,11 +176,10 @@ namespace JalviZo.FormUI.Class
                 int inRet1 = PrintCardNativeRD.CardInOver(iRetUD, 3);
                 int bRetUD = 0;
                 bRetUD = PrintCardNativeRD.JISSecondTrackDataSetting(iRetUD, second, second.Length, 3);
-                // Early returns from here on leave the port open and the card inside, with no
-                // eject.
-                if (bRetUD != Convert.ToInt32(' ')) { return -10; }
+                // Early returns from here on eject the card and close the port first.
+                if (bRetUD != Convert.ToInt32(' ')) { ExitCard(); PrintCardNativeRD.CommClose(iRetUD); return -10; }
                 bRetUD = PrintCardNativeRD.MagneticStripeWrite(iRetUD, 2, 3);
-                if (bRetUD != Convert.ToInt32(' ')) { return -10; }
+                if (bRetUD != Convert.ToInt32(' ')) { ExitCard(); PrintCardNativeRD.CommClose(iRetUD); return -10; }
                 //第3磁道的是卡号值。
                 StringBuilder third = new StringBuilder(cardID);
                 // The track-3 setting result is overwritten before it is checked, so only the
@@ -244,7 +242,8 @@ namespace JalviZo.FormUI.Class
                 int dat = PrintCardNativeRD.FirstTrackRead(iRetUD, trackdata, 5);
                 if (dat != Convert.ToInt32(' '))
                 {
-                    // This path returns without closing the port.
+                    // This path closes the port before returning.
+                    PrintCardNativeRD.CommClose(iRetUD);
                     return "-10";
                 }
                 string text = System.Text.Encoding.Default.GetString(trackdata);
@@ -273,9 +272,8 @@ namespace JalviZo.FormUI.Class
                     return "-10";
                 }
                 PrintCardNativeRD.CommClose(iRetUD);
-                // The full 104-byte buffer is decoded, so the returned card number keeps its
-                // trailing NUL characters.
-                return System.Text.Encoding.Default.GetString(trackdata2);
+                // The decoded buffer is cut at the first NUL, as with the other tracks.
+                return System.Text.Encoding.Default.GetString(trackdata2).Split(new char[] { '\0' })[0];
             }
             // Reached only when iRetUD is 0, so this closes a handle that never opened.
             PrintCardNativeRD.CommClose(iRetUD);
@@ -361,10 +359,10 @@ namespace JalviZo.FormUI.Class
                 int inRet1 = PrintCardNativeRD.CardInOver(iRetUD, 3);
                 int bRetUD = 0;
                 bRetUD = PrintCardNativeRD.JISSecondTrackDataSetting(iRetUD, str2, str2.Length, 3);
-                if (bRetUD != Convert.ToInt32(' ')) { return -10; }
+                if (bRetUD != Convert.ToInt32(' ')) { ExitCard(); PrintCardNativeRD.CommClose(iRetUD); return -10; }
                 // The wait argument is 10 here, against 3 when a card is built.
                 bRetUD = PrintCardNativeRD.MagneticStripeWrite(iRetUD, 2, 10);
-                if (bRetUD != Convert.ToInt32(' ')) { return -10; }
+                if (bRetUD != Convert.ToInt32(' ')) { ExitCard(); PrintCardNativeRD.CommClose(iRetUD); return -10; }
                 byte[] byte_LEDBuzzerContro = new byte[3];
                 // Only the first of the three control bytes is set, to the character '2'; the
                 // other two stay zero.
@@ -389,6 +387,7 @@ namespace JalviZo.FormUI.Class
                 // The status comes back as a six-character flag string: "000000" maps to -2,
                 // "100000" and "000100" map to 0, and any other pattern maps to -10.
                 int iret = PrintCardNativeRD.RequestStatus(iRetUD, str, 5);
+                PrintCardNativeRD.CommClose(iRetUD);
                 if (iret == Convert.ToInt32(' '))
                 {
                     int num = 0;
