@@ -216,8 +216,8 @@ namespace JalviZo.FormUI.Class
                     return -10;
                 }
 
-                // On success the card is neither ejected nor is the port closed; only the failure
-                // paths do that.
+                // On success the card is not ejected; only the failure paths do that.
+                PrintCardNativeRD.CommClose(iRetUD);
                 return 0;
             }
             return -1;
@@ -266,6 +266,7 @@ namespace JalviZo.FormUI.Class
                     return -10;
                 }
 
+                PrintCardNativeRD.CommClose(iRetUD);
                 return 0;
             }
             return -1;
