@@ -123,11 +123,16 @@ namespace JalviZo.FormUI.Class
             //把版本号拆分，并合并成一串数字进行比较
             string[] local = localVer.Split(".".ToCharArray());
             string[] website = netVer.Split(".".ToCharArray());
-            long lonLocalNumber = long.Parse(local[0]) * 255 * 255 * 255 + long.Parse(local[1]) * 255 * 255 +
-                long.Parse(local[2]) * 255 + long.Parse(local[3]);
-            long lonWebsiteNumber = long.Parse(website[0]) * 255 * 255 * 255 + long.Parse(website[1]) * 255 * 255 +
-                long.Parse(website[2]) * 255 + long.Parse(website[3]);
-            return (lonWebsiteNumber > lonLocalNumber);
+            for (int i = 0; i < 4; i++)
+            {
+                long lonLocalNumber = long.Parse(local[i]);
+                long lonWebsiteNumber = long.Parse(website[i]);
+                if (lonWebsiteNumber != lonLocalNumber)
+                {
+                    return (lonWebsiteNumber > lonLocalNumber);
+                }
+            }
+            return false;
         }
 
         /// <summary>
