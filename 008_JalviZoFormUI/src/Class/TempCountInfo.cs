@@ -78,7 +78,11 @@ namespace JalviZo.FormUI.Class
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            if (CountInfo == null)
+            {
+                return 0;
+            }
+            return (CountInfo.GoodsID * 397) ^ CountInfo.ClassID;
         }
     }
     }
