@@ -123,6 +123,7 @@ namespace JalviZo.FormUI.FormsConsume
 					// StaffPanel takes the service ID in its constructor, so a new panel is built
 					// for each service and the old one is removed first.
 					base.Controls.Remove(this.staffPanel1);
+					this.staffListMoney.Clear();
 					this.staffPanel1 = new JalviZo.FormUI.Controls.StaffPanel(4, this.goodsinfo.ID, 0, new List<ModelStaffMoney>());
 					this.staffPanel1.BackColor = System.Drawing.Color.Transparent;
 					this.staffPanel1.Location = new System.Drawing.Point(206, 519);
@@ -185,7 +186,7 @@ namespace JalviZo.FormUI.FormsConsume
 					}
 					else
 					{
-						d = (modelCommission.CommissionLimit * this.goodsinfo.Price);
+						d = (modelCommission.CommissionLimit * new JalviZo.BLL.Goods().GetModel(goodsID).Price);
 					}
 					current.GoodsID = goodsID;
 					current.CountID = countID;
@@ -325,9 +326,9 @@ namespace JalviZo.FormUI.FormsConsume
 				modelOrderDetail.CProductList.AddRange(new JalviZo.BLL.ComboGoods().GetItemAll(this.goodsinfo.GoodsCode));
 			}
 			this.order.OrderDetailList.Add(modelOrderDetail);
-			// staffListMoney is cleared only when the staff selection changes, so every later
-			// swipe for this service reuses the same staff entries, each stamped with that swipe's
-			// order code and card.
+			// staffListMoney is cleared only when the staff selection or the service changes, so
+			// every later swipe for this service reuses the same staff entries, each stamped with
+			// that swipe's order code and card.
 			foreach (ModelStaffMoney current in this.staffListMoney)
 			{
 				current.OrderCode = this.order.OrderCode;
