@@ -487,7 +487,7 @@ namespace JalviZo.FormUI.FormsConsume
             order.Remark = txt_Beizhu.Text.Trim();
             order.TotalNumber = 1;
             //如果该会员有推荐人 并且设置了推荐的提成 则
-            if (memInfo.RefererCard != null && memInfo.RefererCard != "")
+            if (memInfo.RefererCard != null && memInfo.RefererCard != "" && JalviZo.FormUI.Class.INTConfig.Point_RefererOrderPercent != 0)
             {
                 int a = 0;
                 if (JalviZo.FormUI.Class.INTConfig.Point_RefererOrderType == 0)
@@ -617,6 +617,7 @@ namespace JalviZo.FormUI.FormsConsume
             {
                 MessageBox.Show("系统错误导致消费失败,请重试.", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 JalviZo.Common.ErrorLog.Add("快速消费出错", "", "");
+                order = new ModelOrderLog(order.StaffMoneyList);
             }
 
         }

@@ -565,7 +565,7 @@ namespace JalviZo.FormUI.FormsConsume
 				}
 				order.StaffMoneyList.Add(staffMoney);
 			}
-			if (memInfo.RefererCard != null && memInfo.RefererCard != "")
+			if (memInfo.RefererCard != null && memInfo.RefererCard != "" && INTConfig.Point_RefererOrderPercent != 0)
 			{
 				int value = 0;
 				if (INTConfig.Point_RefererOrderType == 0)
