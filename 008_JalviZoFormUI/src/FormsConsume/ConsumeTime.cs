@@ -208,8 +208,8 @@ namespace JalviZo.FormUI.FormsConsume
 			timeInfo.OutTime = DateTime.Parse(DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
 			timeInfo.OutID = INTConfig.CurrentMaster.ID;
 			timeInfo.OutName = INTConfig.CurrentMaster.Name;
-			// The timer to close is matched by card number and type of the selected row. The id is
-			// only used to reload the result.
+			// The timer to close is matched by card number and type of the selected row. The id
+			// selects its row again after the reload and reads back the result.
 			timeInfo.CardID = dataGridView_List.SelectedRows[0].Cells[2].Value.ToString();
             timeInfo.CardType = int.Parse(dataGridView_List.SelectedRows[0].Cells[11].Value.ToString());
 			timeInfo.State = 1;
@@ -217,6 +217,14 @@ namespace JalviZo.FormUI.FormsConsume
 			{
 				MessageBox.Show("已结束消费!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				BindTimeList();
+				foreach (DataGridViewRow gridRow in dataGridView_List.Rows)
+				{
+					if (gridRow.Cells[0].Value.ToString() == id.ToString())
+					{
+						gridRow.Selected = true;
+						break;
+					}
+				}
 				ModelOrderTime modelOrderTime = new OrderTime().GetModel(id);
 				// Elapsed time is out time minus creation time, shown as a TimeSpan string.
 				string text = (modelOrderTime.OutTime - modelOrderTime.CreateTime).ToString();
@@ -464,7 +472,12 @@ namespace JalviZo.FormUI.FormsConsume
 					MessageBox.Show("请输入消费金额!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 					return;
 				}
-				decimal num = decimal.Parse(textBox_ConsumeMoney.Text.Replace(StringConstant.moneyFormat1, ""));
+				decimal num;
+				if (!decimal.TryParse(textBox_ConsumeMoney.Text.Replace(StringConstant.moneyFormat1, ""), out num))
+				{
+					MessageBox.Show("请输入消费金额!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+					return;
+				}
 				FormsMember.PasswordConfirm passwordConfirm = new FormsMember.PasswordConfirm();
 				passwordConfirm.CurrentMember = memInfo;
 				passwordConfirm.eventEnter += new FormsMember.EnterHandler(ConfirmEventHandler);
