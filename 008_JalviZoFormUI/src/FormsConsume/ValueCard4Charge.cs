@@ -59,15 +59,15 @@ namespace JalviZo.FormUI.FormsConsume
         /// </summary>
         private void ExpCancel_Load(object sender, EventArgs e)
         {
-            // CurrentCardID is set by the caller before the form loads. This path skips the expiry
-            // check that selection applies. Save still checks state and balance.
+            // CurrentCardID is set by the caller before the form loads. This path applies the same
+            // expiry check as selection. Save still checks state and balance.
             if (CurrentCardID != "")
             {
                 BLL.MemCard bllm = new JalviZo.BLL.MemCard();
                 memInfo = bllm.GetMemCardInfo(CurrentCardID);
                 if (memInfo != null)
                 {
-                    BindMemberMsg();
+                    searchMemberControl_EventMemberSelected(memInfo);
                 }
             }
             else
@@ -158,7 +158,7 @@ namespace JalviZo.FormUI.FormsConsume
                         INTConfig.CurrentMaster.ID, INTConfig.CurrentMaster.Name, TextBox_Remark.Text);
                     new JalviZo.BLL.Recharge().AddSubtract(recInfo);
                     // The log keeps the money text as typed, with the remark appended.
-                    new JalviZo.BLL.SysLog().Add(new JalviZo.Model.ModelSysLog(INTConfig.CurrentMaster, "储值卡扣款", ManageType.System, string.Format("会员卡号:{0},扣款:{1}  " + TextBox_Remark.Text, memInfo.CardID, TextBox_Money.Text), System.DateTime.Now));
+                    new JalviZo.BLL.SysLog().Add(new JalviZo.Model.ModelSysLog(INTConfig.CurrentMaster, "储值卡扣款", ManageType.System, string.Format("会员卡号:{0},扣款:{1}  {2}", memInfo.CardID, TextBox_Money.Text, TextBox_Remark.Text), System.DateTime.Now));
 
                 }
                 else
