@@ -273,10 +273,10 @@ namespace JalviZo.FormUI.FormsMember
                 {
                     // This message makes the driver copy the current frame to the clipboard, which
                     // is read back below, so any earlier clipboard content is replaced.
-                    SendMessage(this.hHwnd, 1054, 0, 0);
+                    bool copied = SendMessage(this.hHwnd, 1054, 0, 0) != 0;
                     //得到数据
-                    IDataObject data = Clipboard.GetDataObject();
-                    if (data.GetDataPresent(typeof(Bitmap)))
+                    IDataObject data = copied ? Clipboard.GetDataObject() : null;
+                    if (data != null && data.GetDataPresent(typeof(Bitmap)))
                     {
                         // The frame is scaled to the public width and height, 400x300 unless the
                         // caller changes them.
