@@ -132,6 +132,7 @@ namespace JalviZo.FormUI.FormsMember
             memberInfoShow11.Clear();
             memberInfoShow11.Bind(memInfo);
             BindBirthdayActivity();
+            bindMoney();
         }
         #region 活动
         private void ComboBox_Activity_SelectedIndexChanged(object sender, EventArgs e)
