@@ -46,6 +46,7 @@ namespace JalviZo.FormUI.FormsMember
             if (selectedMemInfo == null)
             {
                 ClearFormText();
+                this.memInfo = null;
                 this.intSearchMember.txtCardNumber.Focus();
                 this.intSearchMember.txtCardNumber.SelectAll();
                 return;
