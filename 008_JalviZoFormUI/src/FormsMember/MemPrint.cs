@@ -528,9 +528,9 @@ namespace JalviZo.FormUI.FormsMember
             myDs.Tables[0].TableName = "Table";
             main.Load(System.Windows.Forms.Application.StartupPath + "/Rdlc/MemShow.frx");
             main.RegisterData(myDs);
-            // This counts grid rows, which were fetched with pageSize 20 in BindListInit, not the
-            // rows of myDs.
-            main.SetParameterValue("sumNumber", dataGridView_List.Rows.Count);
+            // This counts the rows of myDs, not the grid rows fetched with pageSize 20 in
+            // BindListInit.
+            main.SetParameterValue("sumNumber", myDs.Tables[0].Rows.Count);
             main.SetParameterValue("balanceMoneys", sumMoneyCount);
             main.SetParameterValue("sumMoneys", sumTotalMoneyCount);
             main.SetParameterValue("sumPoint", sumPint);
