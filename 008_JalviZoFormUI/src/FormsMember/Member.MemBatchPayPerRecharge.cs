@@ -253,9 +253,12 @@ namespace JalviZo.FormUI.FormsMember
                 tempInfo = "[充次成功] {0}";//充次记录
                 strLog.AppendFormat(tempInfo, rec.Remark);
             }
+            else
+            {
+                return;
+            }
 
-            // The message and the log entry follow whether or not Add returned true; strLog stays
-            // empty when it returned false.
+            // The message and the log entry follow only when Add returned true.
             string msg = SMSFunction.GetSMSContentForTemplate(card, null, rec.Money, Convert.ToInt32(rec.CountInfo), 0, 3);
             if (msg != "")
             {
