@@ -489,7 +489,7 @@ namespace JalviZo.FormUI.FormsProduct
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 17F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(933, 720);
+            this.ClientSize = new System.Drawing.Size(933, 838);
             this.Controls.Add(this.labelTotalMoney);
             this.Controls.Add(this.labelTotalNumber);
             this.Controls.Add(this.textBoxRemark);
