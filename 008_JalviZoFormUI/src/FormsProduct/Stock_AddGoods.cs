@@ -55,9 +55,10 @@ namespace JalviZo.FormUI.FormsProduct
 
             comboBoxSupplier.DisplayMember = "Key";
             comboBoxSupplier.ValueMember = "Value";
-            // With no suppliers, setting SelectedIndex to 0 throws. After a rebind, the earlier
+            // With no suppliers, no item is selected. After a rebind, the earlier
             // choice resets to the first supplier.
-            comboBoxSupplier.SelectedIndex = 0;
+            if (comboBoxSupplier.Items.Count > 0)
+                comboBoxSupplier.SelectedIndex = 0;
         }
 
         private void txtCondition_KeyPress(object sender, KeyPressEventArgs e)
