@@ -131,7 +131,9 @@ namespace JalviZo.FormUI.FormsProduct
         {
             if (e.KeyCode == Keys.Enter)
             {
+                string searchText = TextBoxProductCodeOrName.Text;
                 comboBoxProductClass.SelectedIndex = 0;
+                TextBoxProductCodeOrName.Text = searchText;
                 intButtonSeach_Click(null, null);
             }
         }
@@ -150,8 +152,14 @@ namespace JalviZo.FormUI.FormsProduct
                     Goods goods = new Goods();
                     ModelGoods mgoods = goods.GetModel(DataGridViewCheckNumber.Rows[i].Cells["GoodsCode"].Value.ToString());
 
-                    // The entered text must parse as a decimal.
-                    mgoods.WarningNumber = decimal.Parse(DataGridViewCheckNumber.Rows[i].Cells["ChangeNumber"].Value.ToString());
+                    // Text that does not parse as a decimal is reported and the row is skipped.
+                    decimal newNumber;
+                    if (!decimal.TryParse(DataGridViewCheckNumber.Rows[i].Cells["ChangeNumber"].Value.ToString(), out newNumber))
+                    {
+                        MessageBox.Show("预警设置:" + mgoods.Name + "失败！");
+                        continue;
+                    }
+                    mgoods.WarningNumber = newNumber;
                     if (goods.UpdateWarningNum(mgoods) == 1)
                     {
                         SysLog log = new SysLog();
