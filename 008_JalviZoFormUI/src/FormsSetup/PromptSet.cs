@@ -139,7 +139,8 @@ namespace JalviZo.FormUI.FormsSetup
                 // Each condition ends with "&", so Split leaves one empty trailing entry and k - 1
                 // equals the condition count. For example, "a&b&" splits into three pieces, giving
                 // a height of 2 * 20 = 40.
-                dataGridView_List.Rows[e.RowIndex].Height = (k - 1) * height;
+                if (k > 1)
+                    dataGridView_List.Rows[e.RowIndex].Height = (k - 1) * height;
                 dataGridView_List.Rows[e.RowIndex].Cells[e.ColumnIndex].ToolTipText = value.Replace("&", "\n");
                 e.Handled = true;
             }
