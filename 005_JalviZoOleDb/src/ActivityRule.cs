@@ -6,6 +6,7 @@ using System.Data.OleDb;
 using System.Text;
 using JalviZo.IDAL;
 using JalviZo.DBUtility;//Please add references
+using System.Globalization;
 namespace JalviZo.OleDb
 {
     /// <summary>
@@ -233,7 +234,7 @@ namespace JalviZo.OleDb
             sql += " ((DeadlineType=0 and Cdate(Left(Deadline,10))<= #{0}# and Cdate(Right(Deadline,10))>= #{0}#) or";
             sql += " (DeadlineType=1 and Deadline like '%,{1},%') or";
             sql += " (DeadlineType=2 and Deadline like '%,{2},%') )";
-            sql = string.Format(sql, date, (int)date.DayOfWeek, date.Day);
+            sql = string.Format(CultureInfo.InvariantCulture, sql, date, (int)date.DayOfWeek, date.Day);
             return DbHelperOleDb.Query(sql.ToString());
         }
 
@@ -245,7 +246,7 @@ namespace JalviZo.OleDb
             sql += " ((DeadlineType=0 and Cdate(Left(Deadline,10))<= #{1}# and Cdate(Right(Deadline,10))>= #{1}#) or";
             sql += " (DeadlineType=1 and Deadline like '%,{2},%') or";
             sql += " (DeadlineType=2 and Deadline like '%,{3},%') or DeadlineType=3)";
-            sql = string.Format(sql, type, date, (int)date.DayOfWeek, date.Day);
+            sql = string.Format(CultureInfo.InvariantCulture, sql, type, date, (int)date.DayOfWeek, date.Day);
             return DbHelperOleDb.Query(sql.ToString());
         }
 

@@ -8,6 +8,7 @@ using JalviZo.IDAL;
 using JalviZo.DBUtility;
 using JalviZo.Model;
 using JalviZo.Common;
+using System.Globalization;
 namespace JalviZo.OleDb
 {
     /// <summary>
@@ -34,7 +35,7 @@ namespace JalviZo.OleDb
             StringBuilder strSql = new StringBuilder();
             strSql.Append("insert into Area(AreaCode,AreaClassId,AreaStatus,IsExistRent,CreateTime) ");
             strSql.Append("values ( @AreaCode,@AreaClassId,@AreaStatus,@IsExistRent,#");
-            strSql.Append(model.CreateTime + "#)");
+            strSql.Append(model.CreateTime.ToString(CultureInfo.InvariantCulture) + "#)");
             OleDbParameter[] parameters = {
 					new OleDbParameter("@AreaCode",model.AreaCode),
 					new OleDbParameter("@AreaClassId",model.AreaClassId),
@@ -380,7 +381,7 @@ namespace JalviZo.OleDb
                     strSql.Append(model.AreaClassId + ", ");
                     strSql.Append(model.AreaStatus + ", ");
                     strSql.Append(model.IsExistRent + ", ");
-                    strSql.Append("#" + model.CreateTime + "#)");
+                    strSql.Append("#" + model.CreateTime.ToString(CultureInfo.InvariantCulture) + "#)");
                     ls.Add(strSql);
                 }
             }

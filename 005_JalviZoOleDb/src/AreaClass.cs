@@ -6,6 +6,7 @@ using System.Collections;
 using JalviZo.IDAL;
 using JalviZo.Model;
 using JalviZo.DBUtility;
+using System.Globalization;
 namespace JalviZo.OleDb
 {
 	/// <summary>
@@ -24,7 +25,7 @@ namespace JalviZo.OleDb
 			strSql.Append("insert into AreaClass(");
 			strSql.Append("AreaName,StandardRule,FestivalOne,FestivalTwo,Holiday,CreateTime)");
 			strSql.Append(" values (");
-			strSql.Append("@AreaName,@StandardRule,@FestivalOne,@FestivalTwo,@Holiday,#" + model.CreateTime + "#)");
+			strSql.Append("@AreaName,@StandardRule,@FestivalOne,@FestivalTwo,@Holiday,#" + model.CreateTime.ToString(CultureInfo.InvariantCulture) + "#)");
 
 			OleDbParameter[] parameters = {
 					new OleDbParameter("@AreaName", model.AreaName),

@@ -8,6 +8,7 @@ using JalviZo.Common;
 using JalviZo.Model;
 using JalviZo.IDAL;
 using JalviZo.DBUtility;// 请先添加引用
+using System.Globalization;
 
 namespace JalviZo.OleDb
 {
@@ -219,7 +220,7 @@ namespace JalviZo.OleDb
                 sql+=" and #{0}#>ReservationTime";
             }
 
-            sql = string.Format(sql, System.DateTime.Now, remindTime);           
+            sql = string.Format(CultureInfo.InvariantCulture, sql, System.DateTime.Now, remindTime);           
             DataSet ds = DbHelperOleDb.Query(SelectSql()+sql);
             string updateSql = "update AreaInfo set IsRemind=1 ";
             DbHelperOleDb.Query( updateSql + sql);
@@ -245,7 +246,7 @@ namespace JalviZo.OleDb
                  parameters.Add(new OleDbParameter("@phone", phone ?? ""));
             }
 
-            sql = string.Format(sql, startR, endR, startC, endC);
+            sql = string.Format(CultureInfo.InvariantCulture, sql, startR, endR, startC, endC);
             return DbHelperOleDb.Query(sql, parameters.ToArray());
         }
 

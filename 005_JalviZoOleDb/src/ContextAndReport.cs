@@ -5,6 +5,7 @@ using System.Data.OleDb;
 using JalviZo.IDAL;
 using JalviZo.DBUtility;
 using JalviZo.Common;
+using System.Globalization;
 namespace JalviZo.OleDb
 {
     /// <summary>
@@ -28,7 +29,7 @@ namespace JalviZo.OleDb
         public DataSet GetTotalReportData(DateTime time1, DateTime time2, int masterID)
         {
             string strSql1 = "CreateTime between #{0}# and #{1}#";
-            strSql1 = string.Format(strSql1, time1, time2);
+            strSql1 = string.Format(CultureInfo.InvariantCulture, strSql1, time1, time2);
             if (masterID != 0)
             {
                 strSql1 = strSql1 + " and MasterID =" + masterID;

@@ -6,6 +6,7 @@ using System.Collections;
 using System.Collections.Generic;
 using JalviZo.IDAL;
 using JalviZo.DBUtility;
+using System.Globalization;
 
 namespace JalviZo.OleDb
 {
@@ -684,7 +685,7 @@ namespace JalviZo.OleDb
         public DataSet GetCheckList(string goodsCode, DateTime start, DateTime end, int type)
         {
             string strSql = "select * from GoodsCheck where CheckTime BETWEEN #{0}# AND  #{1}# ";
-            strSql = string.Format(strSql, start, end);
+            strSql = string.Format(CultureInfo.InvariantCulture, strSql, start, end);
             List<OleDbParameter> parameters = new List<OleDbParameter>();
             if (goodsCode != "")
             {

@@ -3,6 +3,7 @@ using System.Data;
 using JalviZo.DBUtility;
 using JalviZo.IDAL;
 using System.Collections;
+using System.Globalization;
 
 namespace JalviZo.OleDb
 {
@@ -79,14 +80,14 @@ namespace JalviZo.OleDb
             // The right join keeps sign-ins with no ChangeID, and for those ChangeTime is null;
             // the dates go between # marks as Access date literals.
             string sql = "select SignIn.*, SignInLog.CreateTime as ChangeTime from SignInLog right join SignIn on SignInLog.ID = SignIn.ChangeID where MemID ={0} and SignIn.CreateTime BETWEEN #{1}# AND  #{2}# order by SignIn.CreateTime desc";
-            sql = string.Format(sql, memID, start, end);
+            sql = string.Format(CultureInfo.InvariantCulture, sql, memID, start, end);
             return DbHelperOleDb.Query(sql);
         }
 
         public DataSet GetList(DateTime start, DateTime end)
         {
             string sql = "select SignIn.*, SignInLog.CreateTime as ChangeTime from SignInLog right join SignIn on SignInLog.ID = SignIn.ChangeID where SignIn.CreateTime BETWEEN #{0}# AND  #{1}# order by SignIn.CreateTime desc";
-            sql = string.Format(sql, start, end);
+            sql = string.Format(CultureInfo.InvariantCulture, sql, start, end);
             return DbHelperOleDb.Query(sql);
         }
 
@@ -103,7 +104,7 @@ namespace JalviZo.OleDb
             // {0}..{2} appear twice and string.Format fills both, so the inner and outer filters
             // always match.
             string sql3 = "select SignIn.MemID,MemCode,MemName,count(1) as TotalNumber, a.ChangeNumber from SignIn inner join (" + sql1 + ")as a on SignIn.MemID =a.MemID  where SignIn.MemID ={0} and CreateTime BETWEEN #{1}# AND  #{2}# group by SignIn.MemID,MemCode,MemName, a.ChangeNumber";
-            sql3 = string.Format(sql3, memID, start, end);
+            sql3 = string.Format(CultureInfo.InvariantCulture, sql3, memID, start, end);
             return DbHelperOleDb.Query(sql3);
         }
 
@@ -112,7 +113,7 @@ namespace JalviZo.OleDb
             string sql = "select MemID,ChangeID from SignIn where CreateTime BETWEEN #{0}# AND #{1}# group by MemID,ChangeID";
             string sql1 = "select MemID,count(1) as ChangeNumber from (" + sql + ") group by MemID";
             string sql3 = "select SignIn.MemID,MemCode,MemName,count(1) as TotalNumber, a.ChangeNumber from SignIn inner join (" + sql1 + ")as a on SignIn.MemID =a.MemID  where CreateTime BETWEEN #{0}# AND  #{1}# group by SignIn.MemID,MemCode,MemName, a.ChangeNumber";
-            sql3 = string.Format(sql3, start, end);
+            sql3 = string.Format(CultureInfo.InvariantCulture, sql3, start, end);
             return DbHelperOleDb.Query(sql3);
         }
 

@@ -8,6 +8,7 @@ using JalviZo.Common;
 using JalviZo.Model;
 using System.Collections;
 using System.Collections.Generic;
+using System.Globalization;
 
 namespace JalviZo.OleDb
 {
@@ -279,7 +280,7 @@ namespace JalviZo.OleDb
             strSql.Append("select ID,Code,MemID,CardID,MemName,Type,PayType,[Money],MoneyInfo,CountInfo,MasterID,MasterName,Remark,CreateTime ");
             strSql.Append(" FROM RechargeLog where IsDelete =0 and CreateTime BETWEEN #{0}# AND #{1}#");
             strSql.Append(" Order By CreateTime desc");
-            string sql = string.Format(strSql.ToString(), start, end);
+            string sql = string.Format(CultureInfo.InvariantCulture, strSql.ToString(), start, end);
             return DbHelperOleDb.Query(sql);
         }
         #endregion
@@ -295,7 +296,7 @@ namespace JalviZo.OleDb
             }
 
             commandText += " Order By RechargeLog.CreateTime desc";
-            commandText = string.Format( commandText.ToString(), start, end);
+            commandText = string.Format(CultureInfo.InvariantCulture, commandText.ToString(), start, end);
             return DbHelperOleDb.Query(commandText);
         }
         #endregion
@@ -310,7 +311,7 @@ namespace JalviZo.OleDb
             strSql.Append("select * FROM RechargeLog ");
             strSql.Append("  where IsDelete =0 and Type={0} and CreateTime BETWEEN #{1}# AND #{2}#");
             strSql.Append(" Order By CreateTime desc");
-            string sql = string.Format(strSql.ToString(), type, start, end);
+            string sql = string.Format(CultureInfo.InvariantCulture, strSql.ToString(), type, start, end);
             return DbHelperOleDb.Query(sql);
         }
         #endregion
@@ -329,7 +330,7 @@ namespace JalviZo.OleDb
             {
                 strSql.Append(string.Format("  and (MemCard.CardID='{0}' OR MemCard.Mobile ='{0}' OR MemCard.Name like '%{0}%') ", SafeText(memcode)));
             }
-            strSql.Append(string.Format("  and RechargeLog.CreateTime BETWEEN #{0}# AND #{1}#", start, end));
+            strSql.Append(string.Format(CultureInfo.InvariantCulture, "  and RechargeLog.CreateTime BETWEEN #{0}# AND #{1}#", start, end));
 
             if (type >= 0)
             {

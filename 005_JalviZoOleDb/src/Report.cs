@@ -3,6 +3,7 @@ using System.Data;
 using System.Data.OleDb;
 using JalviZo.IDAL;
 using JalviZo.DBUtility;
+using System.Globalization;
 
 namespace JalviZo.OleDb
 {
@@ -26,7 +27,7 @@ namespace JalviZo.OleDb
             OleDbParameter[] parameters = {
                     new OleDbParameter("@GoodsCode", productCode ?? "")};
 
-            return DbHelperOleDb.Query(string.Format(commandText, star, end), parameters);
+            return DbHelperOleDb.Query(string.Format(CultureInfo.InvariantCulture, commandText, star, end), parameters);
         }
         #endregion
 
@@ -38,7 +39,7 @@ namespace JalviZo.OleDb
             commandText += " where CreateTime between #{0}# and #{1}# and Type = 2 and IsDelete=0";
             commandText += " group by Format(CreateTime,'YYYY/MM/DD') Order by  Format(CreateTime,'YYYY/MM/DD') asc";
 
-            return DbHelperOleDb.Query(string.Format(commandText, star, end));
+            return DbHelperOleDb.Query(string.Format(CultureInfo.InvariantCulture, commandText, star, end));
         }
         #endregion
 
@@ -48,7 +49,7 @@ namespace JalviZo.OleDb
             string commandText = "select Format(CreateTime,'YYYY/MM/DD') as [Time],Count(1) as TotalNumber from OrderLog ";
             commandText += "where  CreateTime between #{0}# and #{1}# group by Format(CreateTime,'YYYY/MM/DD') Order by Format(CreateTime,'YYYY/MM/DD') asc";
 
-            return DbHelperOleDb.Query(string.Format(commandText, star, end));
+            return DbHelperOleDb.Query(string.Format(CultureInfo.InvariantCulture, commandText, star, end));
         }
         #endregion
 
@@ -58,7 +59,7 @@ namespace JalviZo.OleDb
             string commandText = "select Format(CreateTime,'YYYY/MM/DD') as [Time],sum(TotalMoney) as TotalMoney from OrderLog ";
             commandText += "where CreateTime between #{0}# and #{1}# group by Format(CreateTime,'YYYY/MM/DD') Order by Format(CreateTime,'YYYY/MM/DD') asc";
 
-            return DbHelperOleDb.Query(string.Format(commandText, star, end));
+            return DbHelperOleDb.Query(string.Format(CultureInfo.InvariantCulture, commandText, star, end));
         }
         #endregion
 
@@ -70,7 +71,7 @@ namespace JalviZo.OleDb
             commandText += " where CreateTime between #{0}# and #{1}# and CardID<>'0' and MemID<>0";
             commandText += " group by CardID,MemName Order by  sum(TotalMoney) DESC)";
 
-            return DbHelperOleDb.Query(string.Format(commandText, star, end));
+            return DbHelperOleDb.Query(string.Format(CultureInfo.InvariantCulture, commandText, star, end));
         }
         #endregion
 
@@ -81,7 +82,7 @@ namespace JalviZo.OleDb
             commandText += " from OrderLog inner join OrderDetail on OrderLog.OrderCode = OrderDetail.OrderCode";
             commandText += " where CreateTime between #{0}# and #{1}# and GoodsCode in (select GoodsCode from Goods)";
             commandText += " group by GoodsCode,GoodsName Order by  sum(Number) DESC)";
-            return DbHelperOleDb.Query(string.Format(commandText, star, end));
+            return DbHelperOleDb.Query(string.Format(CultureInfo.InvariantCulture, commandText, star, end));
         }
         #endregion
     }

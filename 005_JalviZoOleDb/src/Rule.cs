@@ -8,6 +8,7 @@ using JalviZo.IDAL;
 using JalviZo.Util;
 using JalviZo.DBUtility;
 using System.Collections;
+using System.Globalization;
 namespace JalviZo.OleDb
 {
     /// <summary>
@@ -27,7 +28,7 @@ namespace JalviZo.OleDb
             strSql.Append("insert into Rule(");
             strSql.Append("ruleName,ruleChargeType,ruleChargeTime,ruleCreateTime)");
             strSql.Append(" values (");
-            strSql.Append("@ruleName,@ruleChargeType,ruleChargeTime,#" + rule.RuleCreateTime + "#)");
+            strSql.Append("@ruleName,@ruleChargeType,ruleChargeTime,#" + rule.RuleCreateTime.ToString(CultureInfo.InvariantCulture) + "#)");
             OleDbParameter[] parameters = {
 					new OleDbParameter("@ruleName",rule.RuleName),
 					new OleDbParameter("@ruleChargeType",rule.RuleChargeType),
@@ -99,7 +100,7 @@ namespace JalviZo.OleDb
                 strSql.Append("insert into RuleInfo(");
                 strSql.Append("start,stop,unit,price,ruleId,sort,createTime)");
                 strSql.Append(" values (");
-                strSql.Append("@start,@stop,@unit,@price,@ruleId,@sort,#" + ruleInfo.CreateTime + "#)");
+                strSql.Append("@start,@stop,@unit,@price,@ruleId,@sort,#" + ruleInfo.CreateTime.ToString(CultureInfo.InvariantCulture) + "#)");
                 OleDbParameter[] pInsertRuleInfo = {
 					new OleDbParameter("@start", ruleInfo.Start),
 					new OleDbParameter("@stop", ruleInfo.Stop),

@@ -7,6 +7,7 @@ using System.Collections.Generic;
 using System.Collections;
 using System.Data.OleDb;
 using System.Text;
+using System.Globalization;
 
 namespace JalviZo.OleDb
 {
@@ -29,7 +30,7 @@ namespace JalviZo.OleDb
                 sqlStr.Append("insert into RuleInfo(");
                 sqlStr.Append("start,stop,unit,price,ruleId,sort,createTime)");
                 sqlStr.Append(" values (");
-                sqlStr.Append("@start,@stop,@unit,@price,@ruleId,@sort,#" + ruleInfo.CreateTime + "#)");
+                sqlStr.Append("@start,@stop,@unit,@price,@ruleId,@sort,#" + ruleInfo.CreateTime.ToString(CultureInfo.InvariantCulture) + "#)");
 
                 OleDbParameter[] parameters = {
 				    new OleDbParameter("@start", ruleInfo.Start),

@@ -5,6 +5,7 @@ using System.Text;
 using JalviZo.DBUtility;
 using JalviZo.Model;
 using JalviZo.IDAL;
+using System.Globalization;
 namespace JalviZo.OleDb
 {
     public class StaffMoney : IStaffMoney
@@ -49,7 +50,7 @@ namespace JalviZo.OleDb
             StringBuilder strSql = new StringBuilder();
             strSql.Append("select Money,Type,CommissionType,CommissionLimit,Money,OrderCode,StaffMoney.CreateTime, Staff.Name as StaffName,Goods.Name as GoodsName");
             strSql.Append(" FROM (StaffMoney inner join Staff on Staff.ID =StaffMoney.StaffID) left join Goods on Goods.ID = StaffMoney.GoodsID");
-            strSql.Append(" where StaffMoney.IsDelete=0 and StaffMoney.CreateTime between #" + start + "# and #" + end + "#");
+            strSql.Append(" where StaffMoney.IsDelete=0 and StaffMoney.CreateTime between #" + start.ToString(CultureInfo.InvariantCulture) + "# and #" + end.ToString(CultureInfo.InvariantCulture) + "#");
             if (departmentID != 0)
             {
                 strSql.Append(" and Staff.DepartmentID = " + departmentID);
@@ -75,7 +76,7 @@ namespace JalviZo.OleDb
             StringBuilder strSql = new StringBuilder();
             strSql.Append("select StaffMoney.*, Staff.Name as StaffName");
             strSql.Append(" FROM StaffMoney inner join Staff on Staff.ID =StaffMoney.StaffID");
-            strSql.Append(" where StaffMoney.IsDelete=0 and StaffMoney.CreateTime between #" + start + "# and #" + end + "#");
+            strSql.Append(" where StaffMoney.IsDelete=0 and StaffMoney.CreateTime between #" + start.ToString(CultureInfo.InvariantCulture) + "# and #" + end.ToString(CultureInfo.InvariantCulture) + "#");
             if (departmentID != 0)
             {
                 strSql.Append(" and Staff.DepartmentID = " + departmentID);
@@ -100,7 +101,7 @@ namespace JalviZo.OleDb
             StringBuilder strSql = new StringBuilder();
             strSql.Append("select StaffMoney.StaffID,Staff.Name as StaffName,sum(StaffMoney.Money) as TotalMoney");
             strSql.Append(" FROM StaffMoney inner join Staff on Staff.ID =StaffMoney.StaffID");
-            strSql.Append(" where StaffMoney.IsDelete=0 and StaffMoney.CreateTime between #" + start + "# and #" + end + "#");
+            strSql.Append(" where StaffMoney.IsDelete=0 and StaffMoney.CreateTime between #" + start.ToString(CultureInfo.InvariantCulture) + "# and #" + end.ToString(CultureInfo.InvariantCulture) + "#");
 
             if (departmentID != 0)
             {
@@ -122,7 +123,7 @@ namespace JalviZo.OleDb
             StringBuilder strSql = new StringBuilder();
             strSql.Append("select StaffMoney.StaffID, StaffMoney.OrderCode,StaffMoney.CreateTime, Staff.Name as StaffName,OrderDetail.GoodsName,OrderDetail.Price,OrderDetail.Number,OrderDetail.DiscountPrice");
             strSql.Append(" FROM (StaffMoney inner join Staff on Staff.ID =StaffMoney.StaffID) inner join OrderDetail on OrderDetail.OrderCode = StaffMoney.OrderCode and OrderDetail.GoodsID = StaffMoney.GoodsID and OrderDetail.CountID = StaffMoney.CountID");
-            strSql.Append(" where StaffMoney.IsDelete=0 and StaffMoney.CreateTime between #" + start + "# and #" + end + "#");
+            strSql.Append(" where StaffMoney.IsDelete=0 and StaffMoney.CreateTime between #" + start.ToString(CultureInfo.InvariantCulture) + "# and #" + end.ToString(CultureInfo.InvariantCulture) + "#");
             if (departmentID != 0)
             {
                 strSql.Append(" and Staff.DepartmentID = " + departmentID);
