@@ -179,6 +179,8 @@ namespace JalviZo.Tests
                 Run(() => Ui.Field<Button>(info, button).PerformClick(), note);
             Assert.Equal(new[] { "ExchangPresents:C1", "FormRechargeMoney:C1", "FormRechargeCount:C1", "ChangeCard:C1", "MemOther:C1",
                 "ConsumeHistory:C1", "ConsumeProduct:C1", "ConsumePayPerViewService:C1", "ConsumeQuick:C1", "FormsReturn:" }, opened);
+            Assert.Equal(new[] { "MessageBoxForm" }, Swipe(info, "C9"));
+            Assert.Equal(new[] { "MessageBoxForm" }, Run(() => Ui.Field<Button>(info, "btnConsumeQuick").PerformClick()));   // 请先刷卡: not C1's sale
         }
 
         [Fact]

@@ -208,7 +208,9 @@ namespace JalviZo.Tests
         [Fact]
         public void QuickSaleChargesAMembersBalanceWithPointsAndAWalkInPaysCashWithout()
         {
-            ModelMemCard mem = Member("C1", 200m);
+            Member("C1", 200m);
+            FreshDatabase.Exec("update MemCard set RefererCard='C2', RefererName='会员C2' where CardID='C1'");   // no referrer points set
+            ModelMemCard mem = Reload("C1");
             ConsumeQuick form = Open(new ConsumeQuick());
             Ui.Invoke(form, "searchMemberControl_EventMemberSelected", mem);
             Ui.Field<TextBox>(form, "TextBox_PointMoney1").Text = "100";      // 9 折 90, 9 分
@@ -261,6 +263,7 @@ namespace JalviZo.Tests
             try
             {
                 Member("C1", 200m);
+                FreshDatabase.Exec("update MemCard set RefererCard='C2', RefererName='会员C2' where CardID='C1'");   // no referrer points set
                 ConsumeTime form = Open(new ConsumeTime());
                 DataGridView list = Ui.Field<DataGridView>(form, "dataGridView_List");
                 TextBox fee = Ui.Field<TextBox>(form, "textBox_ConsumeMoney");
@@ -280,6 +283,7 @@ namespace JalviZo.Tests
                 Assert.NotEqual("", list.Rows[row("C1")].Cells[5].Value.ToString());
                 Assert.Equal("", list.Rows[row("C2")].Cells[5].Value.ToString());
                 Assert.Equal("20", fee.Text);                                                // 1 h 40 min: two hours
+                Assert.Equal("C1", list.SelectedRows[0].Cells[2].Value);                     // the stopped row stays the one settled
                 list.CurrentCell = list[1, row("C2")];
                 Assert.Equal("", fee.Text);
                 list.CurrentCell = list[1, row("C1")];
@@ -579,6 +583,9 @@ namespace JalviZo.Tests
             Assert.Equal(150m, Reload("C1").Money);
             DataRow rec = (DataRow)Assert.Single(FreshDatabase.Query("select * from RechargeLog where CardID='C1'").Rows);
             Assert.Equal((int)RechargeType.Subtract, Convert.ToInt32(rec["Type"]));
+
+            FreshDatabase.Exec("update MemCard set IsPast=1, PastTime=#2020/01/01# where CardID='C1'");
+            Assert.Equal(new[] { "ValueCard4Charge", "MessageBoxForm:对不起,此会员卡有效期限已过,无法进行扣款." }, Answer(() => Open(new ValueCard4Charge { CurrentCardID = "C1" })));
         }
 
         [Fact]
