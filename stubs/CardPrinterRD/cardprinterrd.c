@@ -1,7 +1,7 @@
 /*
  * Stand-in for the Rongda VCP card printer (VCP-2000D-RS magnetic stripe, VCP-2010D-RS RFID) and
- * its Windows driver DLL (RDVCPDll.dll), which 008's Class/PrintCardNativeRD.cs calls. Built as
- * libcardprinterrd.so by 008_JalviZoFormUI.csproj and mapped in by JalviZo.FormUI.exe.config
+ * its Windows driver DLL (RDVCPDll.dll), which JalviZo.FormUI's Class/PrintCardNativeRD.cs calls. Built as
+ * libcardprinterrd.so by JalviZo.FormUI.csproj and mapped in by JalviZo.FormUI.exe.config
  * (Mono dllmap).
  * It is a printer that is always connected, with one card inside. It keeps what it is sent, in the
  * folder of this library (the program folder):

@@ -1,7 +1,7 @@
 /*
  * Stand-in for the STAR TCP-300II card printer (magnetic stripe, rewritable face) and its Windows
- * driver PCBDll.dll, which 008's Class/PrintCardNativeSTAR.cs calls. Built as libpcbdll.so by
- * 008_JalviZoFormUI.csproj and mapped in by JalviZo.FormUI.exe.config (Mono dllmap).
+ * driver PCBDll.dll, which JalviZo.FormUI's Class/PrintCardNativeSTAR.cs calls. Built as libpcbdll.so by
+ * JalviZo.FormUI.csproj and mapped in by JalviZo.FormUI.exe.config (Mono dllmap).
  * It is a printer that answers on every port, with one card inside (status "100000"). It keeps
  * what it is sent, in the folder of this library (the program folder):
  *   CardPrinterSTAR.log   every printed text, appended, and each write to the card

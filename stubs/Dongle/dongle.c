@@ -1,7 +1,7 @@
 /*
  * Stand-in for the key dongle (a USB HID key) and the Windows libraries INT.BelroBex's SoftKey and
  * Win32 call (hid.dll, setupapi.dll, user32.dll), which these machines lack. Built as libdongle.so
- * by 004_INTBelroBex.csproj and mapped in by INT.BelroBex.dll.config (Mono dllmap).
+ * by INT.BelroBex.csproj and mapped in by INT.BelroBex.dll.config (Mono dllmap).
  * It is a machine without the key: the HID device list is empty, so SoftKey finds no key.
  * Only the functions called on that path are here; RegisterDeviceNotification accepts the window
  * and returns a handle (no device-change message ever follows).

@@ -1,5 +1,5 @@
 // Stand-in for the receipt printer on its serial port, which these machines lack.
-// System.IO.Ports.SerialPort with the members PrintPOS uses (compiled into 008 off Windows, where
+// System.IO.Ports.SerialPort with the members PrintPOS uses (compiled into JalviZo.FormUI off Windows, where
 // it wins over the framework's type): each slip written to the port is appended, as UTF-8 text
 // under a line naming the port and the time, to ReceiptPrinter.log in the program's folder, so a
 // run can read what was printed.

@@ -9,7 +9,7 @@ using Xunit;
 
 namespace JalviZo.Tests
 {
-    // One test a job of the business layer, made as the screens of 008 make it: the same JalviZo.BLL
+    // One test a job of the business layer, made as the screens of JalviZo.FormUI make it: the same JalviZo.BLL
     // calls in the same order with the models the screen builds, then the rows read back.
     // Each test has its own fresh database. Order codes are given: the models take them from the
     // clock (yyMMddhhssmmff), so two built in the same 10 ms would share one.

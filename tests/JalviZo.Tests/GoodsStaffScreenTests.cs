@@ -18,7 +18,7 @@ using Xunit;
 
 namespace JalviZo.Tests
 {
-    // The goods, staff, setup and report screens of 008 under Xvfb, each job as the operator does
+    // The goods, staff, setup and report screens of JalviZo.FormUI under Xvfb, each job as the operator does
     // it: the screen shown, its controls filled, its own handlers called; the dialogs it opens
     // answered as they come up; the rows read back through the BLL and the printed report from the
     // FastReport stand-in's text file (Rdlc/<name>.txt beside the template).

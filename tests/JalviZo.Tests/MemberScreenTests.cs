@@ -19,7 +19,7 @@ using Xunit;
 
 namespace JalviZo.Tests
 {
-    // The member screens of 008 (会员管理) under Xvfb: each window shown as the program shows it,
+    // The member screens of JalviZo.FormUI (会员管理) under Xvfb: each window shown as the program shows it,
     // its controls filled, its own handlers called; the dialogs it opens answered by a timer
     // (ConsumeBalance paid as it proposes, RechargeCountSelect filled, MemOther set), message boxes
     // closed; then the rows read back.

@@ -16,7 +16,7 @@ using Xunit;
 
 namespace JalviZo.Tests
 {
-    // The sales screens of 消费管理 run as the cashier runs them: the real 008 form shown under Xvfb,
+    // The sales screens of 消费管理 run as the cashier runs them: the real JalviZo.FormUI form shown under Xvfb,
     // its controls filled and its own handlers called; the pay window (ConsumeBalance) and the
     // message boxes they open are answered as they come up; then the member, stock, count and order
     // rows are read back. BusinessTests covers the same jobs at BLL level with hand-built orders.
