@@ -18,7 +18,7 @@ namespace JalviZo.BLL
         /// The default columns copied into ModelOrderDetail. GetModel overloads use a shorter local
         /// list of seven columns.
         /// </summary>
-        private readonly string[] fields = { "ID", "OrderCode", "GoodsID", "GoodsCode", "GoodsName", "Price", "DiscountPrice", "Number", "Percent", "AreaId", "ConsumeTime", "GavePoint", "CountID" };
+        private readonly string[] fields = { "ID", "OrderCode", "GoodsID", "GoodsCode", "GoodsName", "GoodsType", "Price", "DiscountPrice", "Number", "Percent", "AreaId", "ConsumeTime", "GavePoint", "CountID" };
 
 
         public OrderDetail()
@@ -46,8 +46,7 @@ namespace JalviZo.BLL
                 DB2ModelConver.DataRow2Model(dr, model, fields);
 
                 // GoodsType 3 marks a combo line, whose component products are loaded from the
-                // combo log by order code and goods code. GoodsType is not in the copied field
-                // list, so it keeps the model's default unless that sets it.
+                // combo log by order code and goods code.
                 if (model.GoodsType == 3)
                 {
                     model.CProductList.AddRange(

@@ -86,10 +86,9 @@ namespace JalviZo.OleDb
         /// </summary>
         public void UpdateSmsTemp()
         {
-            // The names checked for IDs 5 to 7 differ from the names inserted below (ID 5 becomes
-            // 积分返现 and so on), so the check can never reach 7 once the table has been reset, and
-            // the reset would then run on every call.
-            string strsql = @"select ID from SmsTemplate where (ID=1 and TempName='消费短信') or (ID=2 and TempName='充值短信') or (ID=3 and TempName='充次短信') or (ID=4 and TempName='积分兑换') or (ID=5 and TempName='计次消费') or (ID=6 and TempName='会员登记') or (ID=7 and TempName='生日短信')";
+            // The names checked for IDs 1 to 7 are the ones inserted below, so once the table has
+            // been reset the check passes and the templates are left as they are.
+            string strsql = @"select ID from SmsTemplate where (ID=1 and TempName='消费短信') or (ID=2 and TempName='充值短信') or (ID=3 and TempName='充次短信') or (ID=4 and TempName='积分兑换') or (ID=5 and TempName='积分返现') or (ID=6 and TempName='计次消费') or (ID=7 and TempName='会员登记')";
             DataTable dt = DbHelperOleDb.Query(strsql).Tables[0];
             if (dt.Rows.Count == 7)
             {

@@ -484,11 +484,14 @@ namespace JalviZo.Tests
                 Func<string, NPOI.SS.UserModel.ISheet> export = item =>
                 {
                     string file = Path.Combine(folder, item + ".xls");
+                    File.WriteAllBytes(file, new byte[1 << 16]);                            // a larger file there before
+                    string overwrite = "\"" + file + "\" already exists. Do you want to overwrite it?";
                     menuButton.PerformClick();
                     ToolStripItem menuItem = Ui.Field<ContextMenuStrip>(form, "menuExport").Items.Cast<ToolStripItem>().Single(i => i.Text == item);
-                    Assert.Equal(new[] { "DialogForm", "FormStateDiagram", "MessageBoxForm:" + string.Format("导出Excel到'{0}'成功,是否立刻打开这个文件?", file) },
-                        Answer(() => menuItem.PerformClick(), SaveAs(file), On("FormStateDiagram", f => { }),
+                    Assert.Equal(new[] { "DialogForm", "MessageBoxForm:" + overwrite, "FormStateDiagram", "MessageBoxForm:" + string.Format("导出Excel到'{0}'成功,是否立刻打开这个文件?", file) },
+                        Answer(() => menuItem.PerformClick(), SaveAs(file), Reply(overwrite, DialogResult.OK), On("FormStateDiagram", f => { }),
                             Reply(string.Format("导出Excel到'{0}'成功,是否立刻打开这个文件?", file), DialogResult.Cancel)));
+                    Assert.True(new FileInfo(file).Length < 1 << 16);                      // nothing of it left behind the workbook
                     using (FileStream stream = File.OpenRead(file))
                         return new NPOI.HSSF.UserModel.HSSFWorkbook(stream).GetSheetAt(0);
                 };
@@ -525,20 +528,28 @@ namespace JalviZo.Tests
             return form;
         }
 
+        /// <summary>此单退货 on the member's order: the return count typed into the detail row.</summary>
+        private FormsReturn PartReturn(string cardID, int row, string number)
+        {
+            FormsReturn form = ReturnList(cardID);
+            Ui.Invoke(form, "contextMenuStrip_OrderList_Click", Ui.Field<ToolStripMenuItem>(form, "ToolStripMenuItem_CancelGoods"), EventArgs.Empty);
+            DataGridView detail = Ui.Field<DataGridView>(form, "dataGridViewRetrunDetail");
+            detail.Rows[row].Selected = true;
+            detail.Rows[row].Cells[7].Value = number;
+            Ui.Invoke(form, "dataGridViewRetrunDetail_CellEndEdit", detail, new DataGridViewCellEventArgs(7, row));
+            return form;
+        }
+
         [Fact]
         public void PartReturnPutsBackStockAndMoneyAndTakesBackItsPoints()
         {
             Member("C1", 200m);
             Goods("6901", 10m, 0);
             SellGoods("C1", false, "6901", "6901", "6901");    // 54 元, 5 分
-            FormsReturn form = ReturnList("C1");
-            Ui.Invoke(form, "contextMenuStrip_OrderList_Click", Ui.Field<ToolStripMenuItem>(form, "ToolStripMenuItem_CancelGoods"), EventArgs.Empty);
-            DataGridView detail = Ui.Field<DataGridView>(form, "dataGridViewRetrunDetail");
-            detail.Rows[0].Selected = true;
-            detail.Rows[0].Cells[7].Value = "2";
-            Ui.Invoke(form, "dataGridViewRetrunDetail_CellEndEdit", detail, new DataGridViewCellEventArgs(7, 0));
+            FormsReturn form = PartReturn("C1", 0, "2");
             Assert.Equal("-3", Ui.Field<TextBox>(form, "textBox_Point").Text);
 
+            Assert.Equal(new[] { "ConsumeBalance" }, Answer(() => Ui.Call(form, "Button_Save_Click")));   // the pay window closed: saved again below
             Assert.Equal(new[] { "ConsumeBalance", "MessageBoxForm:退货成功" }, Answer(() => Ui.Call(form, "Button_Save_Click"), Pay()));
             ModelMemCard mem = Reload("C1");
             Assert.Equal(200m - 54m + 36m, mem.Money);
@@ -549,11 +560,31 @@ namespace JalviZo.Tests
         }
 
         [Fact]
+        public void AReturnedUseGoesBackToTheTopUpItWasTakenFrom()
+        {
+            ModelMemCard mem = Member("C1", 200m);
+            ModelGoods service = Goods("8001", 0m, 1);
+            TopUpCounts(mem, service, 3);
+            FreshDatabase.Exec("insert into CardByCount (CountCode, CardID, GoodsID, GoodsName, [Money], StartTime, EndTime, TotalCount, OverCount) " +
+                "select 'B2', CardID, GoodsID, GoodsName, [Money], StartTime, EndTime, TotalCount, OverCount from CardByCount");   // a second batch of it
+            ConsumePayPerViewService sale = Open(new ConsumePayPerViewService { CurrentCardID = "C1" });
+            foreach (DataGridViewRow row in Ui.Field<DataGridView>(sale, "dataGridView_List").Rows)
+                row.Cells["Column_Number"].Value = "1";                                      // one use of each top-up: two lines of 8001
+            Assert.Equal(new[] { "MessageBoxForm:操作成功." }, Answer(() => Ui.Call(sale, "btnOK_Click")));
+
+            FormsReturn form = PartReturn("C1", 1, "1");
+            Assert.Equal(new[] { "ConsumeBalance", "MessageBoxForm:退货成功" }, Answer(() => Ui.Call(form, "Button_Save_Click"), Pay()));
+            Assert.Equal(new[] { 2, 3 }, FreshDatabase.Query("select OverCount from CardByCount order by ID").Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r[0])).ToArray());
+        }
+
+        [Fact]
         public void WholeReturnUndoesTheSale()
         {
             Member("C1", 200m);
             Goods("6901", 10m, 0);
-            SellGoods("C1", false, "6901", "6901", "6901");
+            Goods("9001", 0m, 3);                                                            // 组合: two 6901
+            FreshDatabase.Exec("insert into ComboProduct (ComboCode, GoodsCode, Name, Number, Price) values ('9001', '6901', '商品6901', 2, 20)");
+            SellGoods("C1", false, "6901", "6901", "6901", "9001");
             FormsReturn form = ReturnList("C1");
             Assert.Equal(new[] { "MessageBoxForm:你真的要将此单全部退货吗？", "ConsumeBalance", "MessageBoxForm:退货成功" },
                 Answer(() => Ui.Invoke(form, "contextMenuStrip_OrderList_Click", Ui.Field<ToolStripMenuItem>(form, "ToolStripMenuItemAll"), EventArgs.Empty),

@@ -72,6 +72,10 @@ namespace JalviZo.Tests
         {
             StartServer("");
             new SmsTemplate().UpdateSmsTemp();
+            ModelSmsTemplate consume = new SmsTemplate().GetModel(1);
+            consume.TempContent = consume.TempContent.Replace("感谢您的光临", "欢迎再来");
+            Assert.True(new SmsTemplate().Update(consume));
+            new SmsTemplate().UpdateSmsTemp();                                               // the defaults are there: the edit stays
             new CardLevel().Add(new ModelCardLevel("金卡", "0", 10m, 0.9m));
             ModelMemCard mem = new ModelMemCard();
             mem.CardID = "A1001";
@@ -92,6 +96,7 @@ namespace JalviZo.Tests
                 // ConsumeQuick after the order is saved
                 string sendMessage = SMSFunction.GetSMSContentForTemplate(mem, null, 20m, 1, 2, 1);
                 Assert.Contains("尾号为001的会员卡", sendMessage);
+                Assert.Contains("欢迎再来", sendMessage);
                 new SMSFunction().SendMessage(mem, sendMessage);
 
                 WaitFor(() => FreshDatabase.Query("select * from SmsLog").Rows.Count == 1);

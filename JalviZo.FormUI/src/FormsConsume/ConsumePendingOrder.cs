@@ -732,7 +732,7 @@ namespace JalviZo.FormUI.FormsConsume
             this.Invoke((MethodInvoker)delegate {
             try
             {
-                using (var stream = File.OpenWrite(this.fileExportPath))
+                using (var stream = File.Create(this.fileExportPath))
                 {
                     book.Write(stream);
                 }

@@ -445,6 +445,7 @@ namespace JalviZo.FormUI.FormsConsume
 
         private  void BindOrder()
         {           
+            order = new ModelOrderLog();
             order.MemID = orderOld.MemID;
             order.MemName = orderOld.MemName;
             order.CardID = orderOld.CardID;
@@ -456,14 +457,15 @@ namespace JalviZo.FormUI.FormsConsume
             order.GavePoint = int.Parse(textBox_Point.Text);
             order.TotalNumber = 0;
             order.TotalMoney = 0;
+            List<ModelOrderDetail> oldDetails = new OrderDetail().GetModelList(orderOld.OrderCode);
 
             foreach (DataGridViewRow dr in dataGridViewRetrunDetail.Rows)
             {
                 if (decimal.Parse(dr.Cells["ColumnReturnNum"].Value.ToString()) > 0)
                 {
-                    // The detail objects are taken from orderOld and changed in place before being
+                    // The detail objects are fresh copies of orderOld's lines, changed before being
                     // added to the return order.
-                    ModelOrderDetail orderDetail = orderOld.OrderDetailList.Find(p => p.GoodsCode == dr.Cells["ColumnGoodsCode"].Value.ToString());
+                    ModelOrderDetail orderDetail = oldDetails.Find(p => p.CountID.ToString() == dr.Cells["ColumnCountID"].Value.ToString() && p.GoodsCode == dr.Cells["ColumnGoodsCode"].Value.ToString());
                     decimal returnNum = decimal.Parse(dr.Cells["ColumnReturnNum"].Value.ToString());
 
                     foreach (ModelStaffMoney sm in orderDetail.StaffMoneyList)
@@ -575,8 +577,7 @@ namespace JalviZo.FormUI.FormsConsume
             {
                 Program.UpdateMemberLevel(TradeType.OrderReturn, new MemCard().GetMemCardInfo(order.CardID));
                 MessageBox.Show("退货成功", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                // A fresh order is needed because BindOrder appends details to the current order's
-                // list.
+                // The next return starts from a fresh order.
                 order = new ModelOrderLog();
                 dataGridViewRetrunDetail.Rows.Clear();
                 dataGridViewReturnOrder.Rows.Clear();
